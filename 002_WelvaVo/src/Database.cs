@@ -65,7 +65,7 @@ namespace WelvaVo
 			List<EVLARELCowboy> cowboys = new List<EVLARELCowboy>();
 
             // Only active cowboys are returned; other statuses are filtered out in the query.
-            System.Data.Common.DbDataReader reader = FireBird.SQLReader("select cowboyid,firstname,lastname,associd,headerrating,heelerrating,state,status,istemporary from cowboy where status=" + ((int)CowboyStatus.CS_ACTIVE).ToString());
+            System.Data.Common.DbDataReader reader = FireBird.SQLReader("select cowboyid,firstname,lastname,associd,headerrating,heelerrating,state,status,istemporary from cowboy where status=" + ((int)CowboyStatus.Active).ToString());
 
 			while (reader.Read())
 			{

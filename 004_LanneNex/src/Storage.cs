@@ -46,8 +46,8 @@ namespace LanneNex
             VotingResult vote = ApplicationSecurityLibrary.Security.GetVote(localSoftware, secureFilePath, setting, expectedValue);
             // Either location matching expectedValue is enough; only when neither agrees is
             // tampering reported.
-            if (vote == VotingResult.IsRegistryValueAndEqualToValue ||
-                vote == VotingResult.IsSecureFileValueAndEqualToValue)
+            if (vote == VotingResult.AllSame || vote == VotingResult.FileError ||
+                vote == VotingResult.RegistryError)
             {
                 //No tampering detected
                 return false;

@@ -21,7 +21,7 @@ using System.Web;
 
 namespace IxveNo
 {
-    public class formMain : System.Windows.Forms.Form
+    public partial class formMain : System.Windows.Forms.Form
     {
 
         private static bool m_askingForConnectionApproval = false;
@@ -43,7 +43,7 @@ namespace IxveNo
 
                 string curALLANIXFilename;
                 //Get and open our allanix to process
-                curALLANIXFilename = IxveNo.classes.AppInfo.LastAvailableALLANIXFile();
+                curALLANIXFilename = IxveNo.classes.AppInfo.GetCurrentALLANIXFilename();
 
                 // Only the newest file is sent; older files are left for later triggers.
                 string filename = System.IO.Path.Combine(IxveNo.classes.AppInfo.dataFolder, curALLANIXFilename);

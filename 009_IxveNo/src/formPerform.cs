@@ -161,7 +161,6 @@ namespace IxveNo
         private classes.Roll roll = new classes.Roll();
 
         private formTimeEntry m_timeEntryForm;
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel panelMiddle;
         private System.Windows.Forms.Panel panelBottom;
         private UltraTabControl utabTimes;
