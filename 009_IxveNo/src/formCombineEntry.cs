@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using IxveNo.classes;
-using ARPEntities;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 

@@ -4,8 +4,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ARPEntities;
-using GeneralUtilities;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
@@ -17,7 +15,6 @@ using Infragistics.Win.UltraWinDataSource;
 using FirebirdSql.Data.FirebirdClient;
 using ARPClientServices;
 using AssociationUtilities;
-using Spreadsheet;
 
 #endregion // Using directives
 

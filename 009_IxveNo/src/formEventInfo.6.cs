@@ -6,14 +6,11 @@ using System.Web;
 
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinSchedule;
 
-using ARPServices;
-using IxveNo.Dialogs;
 using AssociationUtilities;
 
 namespace IxveNo

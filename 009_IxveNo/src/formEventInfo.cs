@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Infragistics.Win;
-using Infragistics.Win.AppStyling;
 
 using Infragistics.Win.Misc;
 
@@ -15,11 +14,8 @@ using Infragistics.Win.UltraWinDataSource;
 
 using Infragistics.Win.UltraWinTabControl;
 
-using Infragistics.Shared;
-using UltraGridLayout=Infragistics.Win.UltraWinGrid.UltraGridLayout;
 using Infragistics.Win.UltraWinToolbars;
 
-using ARPEntities;
 
 using IxveNo.classes;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win;
 using IxveNo.classes;
-using ARPEntities;
 using System.IO.Ports;
 using Infragistics.Win.UltraWinTabControl;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Linq;
-using ARP_Client_DataModule;
 using System.Collections.Generic;
 using IxveNo.classes;
 using System.Text;

@@ -12,7 +12,6 @@ using Infragistics.Win.UltraWinListBar;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
-using LanneNexLibrary.ARPService;
 
 namespace IxveNo
 {

@@ -18,9 +18,7 @@ using LanneNex;
 using FirebirdSql.Data.FirebirdClient;
 using System.Diagnostics;
 using System.IO;
-using IxveNo.classes.Export;
 using System.Collections.Generic;
-using IxveNo.forms;
 
 namespace IxveNo
 {
@@ -726,6 +724,7 @@ namespace IxveNo
             {
                 this.menuTexting.Visible = false;
             }
+            this.menuVideo.Visible = AppInfo.globalSettings.useCamera;
          
         }
 

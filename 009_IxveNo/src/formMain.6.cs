@@ -9,12 +9,8 @@ using Infragistics.Win.UltraWinTree;
 
 using IxveNo.classes;
 using AssociationUtilities;
-using AssociationUtilities.Partitioning;
-using AssociationUtilities.Reports;
 using ApplicationSecurityLibrary;
-using ARPEntities;
 using LanneNex;
-using IxveNo.formDialogWindows;
 using ARPClientServices;
 using System.Web;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using IxveNo.database;
 using IxveNo.classes;
 
 namespace IxveNo

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.IO.Compression;
 using System.Threading;
-using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
@@ -21,11 +20,9 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinSchedule;
 
 using ICSharpCode.SharpZipLib.Zip;
-using ARPORM = ARPEntities;
 using FirebirdSql.Data.FirebirdClient;
 
 using IxveNo.classes;
-using Settings = System.Configuration.ApplicationSettingsBase;
 
 namespace IxveNo
 {

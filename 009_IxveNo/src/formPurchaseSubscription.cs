@@ -200,15 +200,15 @@ namespace IxveNo
             PurchaseSubscriptionTransactionResponse response = SubscriptionManagement.PurchaseSubscription(tx);
             System.Diagnostics.Trace.WriteLine(string.Format("Received purchase response: Status:{0} Status Message:{1} Amount Charged:{2:C}", response.Status, response.StatusMessage, response.AmountCharged));
 
-            if (response.Status != PurchaseStatusCode.Sucess)
+            if (response.Status != PurchaseStatusCode.Success)
             {
                 switch (response.Status)
                 {
-                    case PurchaseStatusCode.CardCharged:
+                    case PurchaseStatusCode.Declined:
                         System.Diagnostics.Trace.WriteLine(response.StatusMessage);
                         MessageBox.Show("The credit card was declined.  Please try another card.\n" + response.StatusMessage);
                         break;
-                    case PurchaseStatusCode.Error:
+                    case PurchaseStatusCode.ProcessingFailure:
                         MessageBox.Show("An error occured processing the credit card.  Please try again.\n" + response.StatusMessage);
                         break;
                 }

@@ -28,7 +28,7 @@ namespace IxveNo
             PurchaseTeamsTransaction transaction = new PurchaseTeamsTransaction();
             transaction.ClientPublicKey = MachineSecurity.PublicRSAEncryptionKey;
 
-            int teams = edTeamsToPurchase.Text.Nzn(0);            
+            int teams = Shared.Nzn(edTeamsToPurchase.Text, 0);            
             transaction.Description = "Purchased " + teams + " teams";
             transaction.NumberOfTeams = int.Parse(edTeamsToPurchase.Text);
             transaction.MachineKey = MachineSecurity.MachineKey;
@@ -41,8 +41,8 @@ namespace IxveNo
             transaction.CC.CardType = ccType();
             transaction.CC.CCV2 = edCCV.Text.Trim();
             transaction.CC.NameOnCard = edCardName.Text.Trim();
-            transaction.CC.ExpirationMonth = edExpMonth.Text.Nzn(0);
-            transaction.CC.ExpirationYear = edExpYear.Text.Nzn(0);
+            transaction.CC.ExpirationMonth = Shared.Nzn(edExpMonth.Text, 0);
+            transaction.CC.ExpirationYear = Shared.Nzn(edExpYear.Text, 0);
 
             PurchaseTeamsTransactionResponse response = ARPClientServices.TeamPurchase.PurchaseTeams(transaction);
 
@@ -52,10 +52,10 @@ namespace IxveNo
                 // Any other non-success status returns without a message.
                 switch (response.Status)
                     {
-                    case PurchaseStatusCode.Decliend:
+                    case PurchaseStatusCode.Declined:
                         MessageBox.Show("The credit card was declined.  Please try another card.");
                         break;
-                    case PurchaseStatusCode.Error:
+                    case PurchaseStatusCode.ProcessingFailure:
                         MessageBox.Show("An error occured processing the credit card.  Please try again.");
                         break;
                     }
@@ -70,7 +70,7 @@ namespace IxveNo
         private void edTeamsToPurchase_ValueChanged(object sender, EventArgs e)
             {
             // get the number of teams to purchase
-            int teams = edTeamsToPurchase.Text.Nzn(0);
+            int teams = Shared.Nzn(edTeamsToPurchase.Text, 0);
             // With 3 teams and a fee of 12.5, this shows $37.50.
             labCost.Text = (teams * AppInfo.softwareFeePerTeam).ToString("$0.00");
             }
@@ -114,7 +114,7 @@ namespace IxveNo
                 switch (number.Substring(0, 1))
                     {
                     case "3":
-                    return CreditCardType.AmericanExpress;
+                    return CreditCardType.Amex;
                     case "4":
                     return CreditCardType.Visa;
                     case "5":

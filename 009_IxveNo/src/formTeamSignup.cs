@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using IxveNo.classes;
-using IxveNo.reports;
 
 
 namespace IxveNo 

@@ -136,7 +136,7 @@ namespace IxveNo.classes
                     Directory.CreateDirectory(x);
                 }
 
-                return Path.Combine(programFolder, "video\\" + roping.uniqueId.ToString("N") + ".arv");
+                return Path.Combine(programFolder, "video", roping.uniqueId.ToString("N") + ".arv");
             }
         }
         static bool m_databaseSerivceIsDown = false;
@@ -864,6 +864,10 @@ namespace IxveNo.classes
                 retval = 1;
             }
             return retval;
+        }
+        public static int ALLANIXFileNumber
+        {
+            get { return new AssocSetting("ALLANIXLastIndex").intVal; }
         }
         public static string GetCurrentALLANIXFilename()
         {

@@ -97,7 +97,7 @@ namespace IxveNo.classes
 
                 // Upsert by count on keydata; two callers saving the same new name at once could
                 // both take the insert branch.
-                if ((int)KeyCommand("select count(*) from settings where keydata=@keydata", c, settingName).ExecuteScalar() > 0)
+                if (Convert.ToInt32(KeyCommand("select count(*) from settings where keydata=@keydata", c, settingName).ExecuteScalar()) > 0)
                     KeyCommand("update settings set valData='" + val + "' where keydata=@keydata",
                         c, settingName).ExecuteNonQuery();
                 else
@@ -121,7 +121,7 @@ namespace IxveNo.classes
             {
                 c = Shared.OpenDBConnection("assoc");
 
-                if ((int)KeyCommand("select count(*) from settings where keydata=@keydata", c, settingName).ExecuteScalar() > 0)
+                if (Convert.ToInt32(KeyCommand("select count(*) from settings where keydata=@keydata", c, settingName).ExecuteScalar()) > 0)
                 {
                     FbCommand cmd = KeyCommand("update settings set valData=@valdata where keydata=@keydata",
                         c, settingName);

@@ -7,9 +7,6 @@ using System.Threading;
 using System.Data.Common;
 using System.Windows.Forms;
 using System.Net;
-using EdgeDbServer.edge;
-using EdgeDbLibrary.edge;
-using IxveNo.AcctReg;
 using ICSharpCode.SharpZipLib.Zip;
 
 namespace IxveNo.classes
@@ -220,7 +217,7 @@ namespace IxveNo.classes
             {
                 string sURL;
 
-                sURL = "http://www.vendor-updates.example/RAProVersion.aspx?v=" + Upgrades.VERSIONMAJOR + "&r=" + Environment.TickCount;
+                sURL = "http://www.vendor-updates.example/RAProVersion.aspx?v=" + Upgrades.softwareUpdaterVersion + "&r=" + Environment.TickCount;
 
                 string s = Shared.GetHttpPage(sURL, 3000);
                 if (s.Length > 0) return true;
@@ -393,7 +390,7 @@ namespace IxveNo.classes
             }
         }
 
-        private static void DoEdgeFileDownloading()
+        internal static void DoEdgeFileDownloading()
         {
             if (m_wantToExit) return;
             try

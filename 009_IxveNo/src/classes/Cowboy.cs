@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
-using IxveNo.formUI;
 
 namespace IxveNo.classes
 {

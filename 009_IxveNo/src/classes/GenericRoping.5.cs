@@ -217,12 +217,12 @@ namespace IxveNo.classes
 
 				if (showCosts)
 				{
-					s = string.Format(@" \tab {0}\tab {1} ", p.cost.DTS(), (p.money-p.cost).DTS());
+					s = string.Format(@" \tab {0}\tab {1} ", Shared.DTS(p.cost), Shared.DTS(p.money-p.cost));
 				}
 				else s = " ";
 
 				// The sequence starts at 1, so equal amounts still get different numbers.
-				sb.AppendFormat(@"{0}\tab {1}\tab {2} {3}\par ", k2 + 1, Cowboy.NameForReport(p.cowboyId,true), p.money.DTS(),s);
+				sb.AppendFormat(@"{0}\tab {1}\tab {2} {3}\par ", k2 + 1, Cowboy.NameForReport(p.cowboyId,true), Shared.DTS(p.money),s);
 			}
 
 			return sb.ToString();
@@ -401,20 +401,20 @@ namespace IxveNo.classes
 
 
 			sb.Append(@"\par\b\fs28 Money and Signup:   \fs24\b0\par\par ");
-			sb.AppendFormat(@"\b Number of Rounds:   \tab\b0  {0}\tab\b Entry Fee (per Roper):   \tab\b0 {1}\par ", var.hmRounds, var.entryFee.NDTS());
-			sb.AppendFormat(@"\b Maximum Entries (per Roper): \tab\b0  {0}\tab\b Lump Sum Deduction:   \tab\b0  {1}\par ", var.maxEntries, var.lumpSumDeduction.NDTS());
-			sb.AppendFormat(@"\b Stock Charge:   \tab\b0 {0}\tab\b Lump Sum Addition:   \tab\b0 {1}\par ", var.stockChargePercent.PTS(), var.lumpSumAddition.NDTS());
-			sb.AppendFormat(@"\b Association Fee:    \tab\b0 {0}\tab\b Prize Money (per Roper):   \tab\b0 {1}\par ", var.assocPercent.PTS(), var.prizeMoney.NDTS());
+			sb.AppendFormat(@"\b Number of Rounds:   \tab\b0  {0}\tab\b Entry Fee (per Roper):   \tab\b0 {1}\par ", var.hmRounds, Shared.NDTS(var.entryFee));
+			sb.AppendFormat(@"\b Maximum Entries (per Roper): \tab\b0  {0}\tab\b Lump Sum Deduction:   \tab\b0  {1}\par ", var.maxEntries, Shared.NDTS(var.lumpSumDeduction));
+			sb.AppendFormat(@"\b Stock Charge:   \tab\b0 {0}\tab\b Lump Sum Addition:   \tab\b0 {1}\par ", Shared.PTS(var.stockChargePercent), Shared.NDTS(var.lumpSumAddition));
+			sb.AppendFormat(@"\b Association Fee:    \tab\b0 {0}\tab\b Prize Money (per Roper):   \tab\b0 {1}\par ", Shared.PTS(var.assocPercent), Shared.NDTS(var.prizeMoney));
 
 			sb.Append(@"\par\b\fs28 Roping Controls:   \fs24\b0\par\par ");
-			sb.AppendFormat(@"\b Maximum team Rating:   \tab\b0 {0}\tab\b Progressive After:   \tab\b0 {1}\par ", var.maxTeamRating.TRS(), var.progressiveAfter);
+			sb.AppendFormat(@"\b Maximum team Rating:   \tab\b0 {0}\tab\b Progressive After:   \tab\b0 {1}\par ", Shared.TRS(var.maxTeamRating), var.progressiveAfter);
 			string arrange;
 			// A negative finalTeams is shown as its absolute value, so both signs print the same
 			// count.
 			if (var.finalTeams < 0) arrange = string.Format("{0}", (int)(-1*var.finalTeams));
 			else arrange = string.Format("{0}", (int)var.finalTeams);
 			sb.AppendFormat(@"\b Teams allowed in Short Round:\tab\b0 {0}\tab\b Roper Spacing:   \tab\b0 {1}\par ", arrange, var.spacing);
-			sb.AppendFormat(@"\b Minimum team Rating:   \tab\b0 {0}\par ", var.minTeamRating.TRS());
+			sb.AppendFormat(@"\b Minimum team Rating:   \tab\b0 {0}\par ", Shared.TRS(var.minTeamRating));
 
 			string a1 = @"Short round runs slowest to fastest.";
 			// The first a1 value is always replaced. Any order other than fastest-first prints
@@ -429,7 +429,7 @@ namespace IxveNo.classes
 			for (i = 0; i < var.holesPaid; i++)
 			{
 				if (i != 0) sb.Append(", ");
-				sb.AppendFormat("{0}", var.payoff[i].PTS());
+				sb.AppendFormat("{0}", Shared.PTS(var.payoff[i]));
 			}
 			sb.Append(@"\par ");
 			sb.AppendFormat(@"\b Consolation Holes Paid:   \b0 {0}\par ", var.consolation.hmHoles);
@@ -437,7 +437,7 @@ namespace IxveNo.classes
 			for (i = 0; i < var.consolation.hmHoles; i++)
 			{
 				if (i != 0) sb.Append(", ");
-				sb.AppendFormat("{0}", var.consolation.payoffPercent[i].PTS());
+				sb.AppendFormat("{0}", Shared.PTS(var.consolation.payoffPercent[i]));
 			}
 			sb.Append(@"\par ");
 
@@ -452,7 +452,7 @@ namespace IxveNo.classes
 						for (j = 0; j < var.rp[i].hmHoles; j++)
 						{
 							if (j != 0) sb.Append(", ");
-							sb.AppendFormat("{0}", var.rp[i].payoffPercent[j].PTS());
+							sb.AppendFormat("{0}", Shared.PTS(var.rp[i].payoffPercent[j]));
 						}
 					}
 					sb.Append(@"\par ");
@@ -472,7 +472,7 @@ namespace IxveNo.classes
 					for (i = 0; i < var.overall.hmHoles; i++)
 					{
 						if (i != 0) sb.AppendFormat(", ");
-						sb.AppendFormat("{0}", var.overall.payoffPercent[i].PTS());
+						sb.AppendFormat("{0}", Shared.PTS(var.overall.payoffPercent[i]));
 					}
 					sb.AppendFormat(@"\par ");
 				}
@@ -492,7 +492,7 @@ namespace IxveNo.classes
 				for (i = 0; i < var.fastestTwo.hmHoles; i++)
 				{
 					if (i != 0) sb.AppendFormat(", ");
-					sb.AppendFormat("{0}", var.fastestTwo.payoffPercent[i].PTS());
+					sb.AppendFormat("{0}", Shared.PTS(var.fastestTwo.payoffPercent[i]));
 				}
 				sb.AppendFormat(@"\par ");
 			}
@@ -506,10 +506,10 @@ namespace IxveNo.classes
 				for (i = 0; i < var.incentive.hmHoles; i++)
 				{
 					if (i != 0) sb.AppendFormat(", ");
-					sb.AppendFormat("{0}", var.incentive.payoffPercent[i].PTS());
+					sb.AppendFormat("{0}", Shared.PTS(var.incentive.payoffPercent[i]));
 				}
 				sb.AppendFormat(@"\par ");
-				sb.AppendFormat(@"\b Highest Team Rating that qualifies for the incentive:   \b0 {0}\par ", var.nIncentiveRating.TRS());
+				sb.AppendFormat(@"\b Highest Team Rating that qualifies for the incentive:   \b0 {0}\par ", Shared.TRS(var.nIncentiveRating));
 				// A value of zero means the incentive is averaged over all rounds.
 				sb.AppendFormat(@"\b Incentives paid on a {0} round average: \b0\par ", (var.nIncentivePaidOnRound == 0 ? var.hmRounds : var.nIncentivePaidOnRound));
 			}
@@ -529,10 +529,10 @@ namespace IxveNo.classes
 					// Handicap rows with a rating under 0.1 are treated as unused slots and are
 					// not printed.
 					if (var.aveHandicap.h[i].rating < 0.1) continue;
-					sb.AppendFormat(@"Team Rating of {0} adds {1} seconds.\tab ", var.aveHandicap.h[i].rating.TRS(), var.aveHandicap.h[i].handicap.SecondsStr());
+					sb.AppendFormat(@"Team Rating of {0} adds {1} seconds.\tab ", Shared.TRS(var.aveHandicap.h[i].rating), Shared.SecondsStr(var.aveHandicap.h[i].handicap));
 					sb.AppendFormat(@"\par ");
 				}
-				sb.AppendFormat(@"Any Team Rating over {0} adds {1} seconds.\tab ", var.aveHandicap.openAfter.TRS(), var.aveHandicap.openHandicap.handicap.SecondsStr());
+				sb.AppendFormat(@"Any Team Rating over {0} adds {1} seconds.\tab ", Shared.TRS(var.aveHandicap.openAfter), Shared.SecondsStr(var.aveHandicap.openHandicap.handicap));
 				sb.AppendFormat(@"\par ");
 			}
 			sb.AppendFormat(@"\par\b\fs28 Buybacks:   \fs24\b0\par ");
@@ -540,7 +540,7 @@ namespace IxveNo.classes
 			if (var.allowBuybacks)
 			{
 				sb.AppendFormat(@"\b Buybacks allowed through round {0}\b0\par ", var.buybackRounds);
-				sb.AppendFormat(@"\b Buyback Fee (per Team):   \b0 {0}\par ", var.buybackFee.NDTS());
+				sb.AppendFormat(@"\b Buyback Fee (per Team):   \b0 {0}\par ", Shared.NDTS(var.buybackFee));
 			}
 			else
 				sb.AppendFormat(@"\b Buybacks:   \b0 Not Used\par ");
@@ -718,7 +718,7 @@ namespace IxveNo.classes
 			{
 				r = head[i];
 				sb.AppendFormat(@"{0}\tab {1}\tab {2}\tab ", i+1, r.rounds,
-					r.time.RTS());
+					Shared.RTS(r.time));
 				sb.AppendFormat(@"{0}\par ", Cowboy.NameForReport(r.id,true));
 			}
 
@@ -729,7 +729,7 @@ namespace IxveNo.classes
 				{
 					r = heel[i];
 					sb.AppendFormat(@"{0}\tab {1}\tab {2}\tab ", i+1, r.rounds,
-						r.time.RTS());
+						Shared.RTS(r.time));
 					sb.AppendFormat(@"{0}\par ", Cowboy.NameForReport(r.id,false));
 				}
 			}

@@ -120,7 +120,7 @@ namespace IxveNo.classes
                 rtfReport.AppendFormat("Total Pot For Average Payoff\\tab {0}\\par\\par ", Shared.DTS(totalMoney.pot));
             }
             // print payoffs
-            IRopingHoles[] holes;
+            List<RoundPayoff> holes;
             int i, round, place;
             RopingTeam rt;
             double money;

@@ -165,7 +165,7 @@ namespace IxveNo.classes
                 try
                 {
                     // Each count fails on its own and keeps its previous value.
-                    teams = (Int32)cmd.ExecuteScalar();
+                    teams = Convert.ToInt32(cmd.ExecuteScalar());
                 }
                 catch { }
 
@@ -180,7 +180,7 @@ namespace IxveNo.classes
                 cmd = new FbCommand(sqlbase, conn, trans);
                 try
                 {
-                    teamsWaiting = (Int32)cmd.ExecuteScalar();
+                    teamsWaiting = Convert.ToInt32(cmd.ExecuteScalar());
                 }
                 catch { }
 
@@ -196,7 +196,7 @@ namespace IxveNo.classes
                 cmd = new FbCommand(sqlbase, conn, trans);
                 try
                 {
-                    runs = (Int32)cmd.ExecuteScalar();
+                    runs = Convert.ToInt32(cmd.ExecuteScalar());
                 }
                 catch { }
                 return;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Diagnostics;
-using ARPEntities;
 
 namespace IxveNo.classes
 {

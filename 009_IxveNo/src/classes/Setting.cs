@@ -98,8 +98,8 @@ namespace IxveNo.classes
 
                 // val is written with the current culture's ToString, so a culture using a comma
                 // decimal separator would put "1,5" into the SQL text.
-                if ((int)NameCommand("select count(id) from settings where id=" + eventOrRopingId +
-                    " and name=@name", c, settingName).ExecuteScalar() > 0)
+                if (Convert.ToInt32(NameCommand("select count(id) from settings where id=" + eventOrRopingId +
+                    " and name=@name", c, settingName).ExecuteScalar()) > 0)
                     NameCommand("update settings set nvalue=" + val + ",sessionId=" + AppInfo.sessionId + " where id=" + eventOrRopingId +
                         " and name=@name", c, settingName).ExecuteNonQuery();
                 else
@@ -130,8 +130,8 @@ namespace IxveNo.classes
                 else
                     c = Shared.OpenDBConnection();
 
-                if ((int)NameCommand("select count(id) from settings where id=" + eventOrRopingId +
-                    " and name=@name", c, settingName).ExecuteScalar() > 0)
+                if (Convert.ToInt32(NameCommand("select count(id) from settings where id=" + eventOrRopingId +
+                    " and name=@name", c, settingName).ExecuteScalar()) > 0)
                 {
                     FbCommand cmd = NameCommand("update settings set bvalue=@bvalue, sessionId=" + AppInfo.sessionId + " where id=" + eventOrRopingId +
                         " and name=@name", c, settingName);

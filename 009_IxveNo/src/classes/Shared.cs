@@ -41,7 +41,7 @@ namespace IxveNo.classes
                     // note that the database path is relative the to the server/network manager admin's score data\data folder
                     string networkConnectionStr = String.Format("User=sysdba;Password=masterkey;" +
                         "Database={0}/3050:{1};Dialect=3;",
-                        AppInfo.networkConnection.connectionMachine, System.IO.Path.Combine(AppInfo.networkConnection.connectionPath, @"data\" + AppInfo.networkConnection.connectionDatabase));
+                        AppInfo.networkConnection.connectionMachine, System.IO.Path.Combine(AppInfo.networkConnection.connectionPath, "data", AppInfo.networkConnection.connectionDatabase));
 
                     return networkConnectionStr;
                 }
@@ -62,7 +62,7 @@ namespace IxveNo.classes
                 if (string.IsNullOrEmpty(dataFolder))
                 {
                     dataFolder = System.IO.Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
-                    dataFolder = System.IO.Path.Combine(dataFolder, @"data\");
+                    dataFolder = System.IO.Path.Combine(dataFolder, "data");
                 }
 
                 if (string.IsNullOrEmpty(databaseFilename))
@@ -71,7 +71,7 @@ namespace IxveNo.classes
                 }
 
                 string connectionString = String.Format("User=sysdba;Password=masterkey;" +
-                    "Database=127.0.0.1/3050:{0};Dialect=3;", System.IO.Path.Combine(dataFolder, databaseFilename));
+                    "Database=127.0.0.1/3050:{0};Dialect=3;", System.IO.Path.GetFullPath(System.IO.Path.Combine(dataFolder, databaseFilename)));
 
                 return connectionString;
             }
@@ -87,7 +87,7 @@ namespace IxveNo.classes
                 if (string.IsNullOrEmpty(dataFolder))
                 {
                     dataFolder = System.IO.Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
-                    dataFolder = System.IO.Path.Combine(dataFolder, @"data\");
+                    dataFolder = System.IO.Path.Combine(dataFolder, "data");
                 }
 
                 string connectionStr;
@@ -97,12 +97,12 @@ namespace IxveNo.classes
                     // note that the database path is relative the to the server/network manager admin's score data\data folder
                     connectionStr = String.Format("User=sysdba;Password=masterkey;" +
                         "Database={0}/3050:{1};Dialect=3;",
-                        AppInfo.networkConnection.connectionMachine, System.IO.Path.Combine(AppInfo.networkConnection.connectionPath, @"data\" + databaseFilename));
+                        AppInfo.networkConnection.connectionMachine, System.IO.Path.Combine(AppInfo.networkConnection.connectionPath, "data", databaseFilename));
                 }
                 else
                 {
                     connectionStr = String.Format("User=sysdba;Password=masterkey;" +
-                        "Database=127.0.0.1/3050:{0};Dialect=3;", System.IO.Path.Combine(dataFolder, databaseFilename));
+                        "Database=127.0.0.1/3050:{0};Dialect=3;", System.IO.Path.GetFullPath(System.IO.Path.Combine(dataFolder, databaseFilename)));
                 }
 
                 if (lastAssocConnectionStringLogged != connectionStr)
@@ -119,7 +119,7 @@ namespace IxveNo.classes
         {
             get
             {
-                return FingerPrint.Value;
+                return DPAPILibrary.FingerPrint.Value();
             }
         }
 
@@ -133,7 +133,7 @@ namespace IxveNo.classes
 
         public static string lastAssocConnectionStringLogged = "";
         public static Random rand = new Random(Environment.TickCount);
-        public static string zenvoVanBaseUrl = "www.zenvovan.example";
+        public static string myRopingBaseUrl = "www.zenvovan.example";
 
         public static string XMLEncode(string data)
         {
