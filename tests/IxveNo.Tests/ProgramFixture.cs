@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+// The program's classes are process-wide (AppInfo, Shared), so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace IxveNo.Tests
+{
+    /// <summary>
+    /// The program as its user starts it: a fresh database (TestDatabase), a program folder of its
+    /// own as the current directory, and formMain created and loaded on a UI thread of its own.
+    /// Tests that use it are in the "Database" collection, so they run one at a time.
+    /// </summary>
+    public sealed class ProgramFixture : IDisposable
+    {
+        private readonly Thread uiThread;
+        private readonly string startFolder = Environment.CurrentDirectory;
+        private Form anchor;
+
+        public TestDatabase Database { get; private set; }
+        public string ProgramFolder { get; private set; }
+        public formMain Main { get; private set; }
+
+        /// <summary>The text of every message box shown so far, in order.</summary>
+        public List<string> Messages { get; } = new List<string>();
+
+        /// <summary>
+        /// How a message box is answered: the first rule whose text is found in the message gives
+        /// the button; otherwise Yes, then OK.
+        /// </summary>
+        public List<KeyValuePair<string, DialogResult>> Answers { get; } = new List<KeyValuePair<string, DialogResult>>();
+
+        public ProgramFixture()
+        {
+            Database = new TestDatabase();
+            ProgramFolder = Path.Combine(Database.Folder, "program");
+            Directory.CreateDirectory(ProgramFolder);
+            foreach (string file in new[] { "fn.txt", "ln.txt" })
+            {
+                string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file);
+                if (File.Exists(shipped))
+                    File.Copy(shipped, Path.Combine(ProgramFolder, file));
+            }
+            Environment.CurrentDirectory = ProgramFolder;
+            Database.SetAppSetting("programfolder", ProgramFolder);
+
+            var ready = new ManualResetEvent(false);
+            uiThread = new Thread(() =>
+            {
+                anchor = new Form();
+                IntPtr handle = anchor.Handle;
+                var watch = new System.Windows.Forms.Timer { Interval = 100 };
+                watch.Tick += delegate { AnswerDialogs(); };
+                watch.Start();
+                ready.Set();
+                Application.Run();
+            });
+            uiThread.SetApartmentState(ApartmentState.STA);
+            uiThread.IsBackground = true;
+            uiThread.Start();
+            ready.WaitOne();
+
+            Main = OnUi(() => new formMain());
+            OnUi(() => Main.Show());
+        }
+
+        /// <summary>Runs f on the UI thread and gives back its result.</summary>
+        public T OnUi<T>(Func<T> f)
+        {
+            return (T)anchor.Invoke(f);
+        }
+
+        public void OnUi(Action a)
+        {
+            anchor.Invoke(a);
+        }
+
+        /// <summary>Calls a member of the program by name, as its menu or button does.</summary>
+        public object Call(object target, string method, params object[] args)
+        {
+            Type type = target as Type ?? target.GetType();
+            MethodInfo m = type.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static)
+                .First(x => x.Name == method && x.GetParameters().Length == args.Length);
+            return OnUi(() => m.Invoke(target is Type ? null : target, args));
+        }
+
+        /// <summary>Clicks a handler of formMain with empty event arguments.</summary>
+        public void Click(string handler)
+        {
+            Call(Main, handler, Main, EventArgs.Empty);
+        }
+
+        public static object Field(object target, string name)
+        {
+            Type type = target as Type ?? target.GetType();
+            return type.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static)
+                .GetValue(target is Type ? null : target);
+        }
+
+        /// <summary>The forms of the given type that are open now.</summary>
+        public List<T> OpenForms<T>() where T : Form
+        {
+            return OnUi(() => Application.OpenForms.OfType<T>().ToList());
+        }
+
+        /// <summary>
+        /// Runs a call that opens a modal form; when the form is up, inspect is run on it (on the
+        /// UI thread) and the form is closed. Gives back what inspect gave.
+        /// </summary>
+        public TResult WithDialog<TForm, TResult>(Action open, Func<TForm, TResult> inspect) where TForm : Form
+        {
+            TResult result = default(TResult);
+            bool seen = false;
+            EventHandler check = null;
+            var timer = OnUi(() => new System.Windows.Forms.Timer { Interval = 100 });
+            check = delegate
+            {
+                TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
+                if (form == null || seen)
+                    return;
+                seen = true;
+                timer.Stop();
+                try { result = inspect(form); }
+                finally { if (!form.IsDisposed && form.Visible) form.Close(); }
+            };
+            OnUi(() => { timer.Tick += check; timer.Start(); });
+            OnUi(open);
+            OnUi(() => timer.Dispose());
+            Assert.True(seen, typeof(TForm).Name + " was not shown");
+            return result;
+        }
+
+        private void AnswerDialogs()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (form.GetType().Name != "MessageBoxForm" || !form.Visible || form.Tag as string == "answered")
+                    continue;
+                string text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as string ?? form.Text;
+                lock (Messages)
+                    Messages.Add(text);
+                form.Tag = "answered";
+                DialogResult answer = Answers.Where(a => text.Contains(a.Key)).Select(a => a.Value).DefaultIfEmpty(DialogResult.None).First();
+                if (answer == DialogResult.None)
+                {
+                    var buttons = (MessageBoxButtons)form.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    answer = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes
+                        : buttons == MessageBoxButtons.RetryCancel ? DialogResult.Retry : DialogResult.OK;
+                }
+                form.DialogResult = answer;
+            }
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                OnUi(() => Main.Close());
+                OnUi(() => Application.ExitThread());
+            }
+            catch
+            {
+            }
+            Environment.CurrentDirectory = startFolder;
+            Database.Dispose();
+        }
+    }
+
+    [CollectionDefinition("Program")]
+    public class ProgramCollection : ICollectionFixture<ProgramFixture>
+    {
+    }
+}
