@@ -56,13 +56,18 @@ namespace IxveNo.Tests
             if (Array.IndexOf(saved.AllKeys, key) < 0)
                 saved[key] = ConfigurationManager.AppSettings[key];
             object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            // System.Web, at its first use (the program's HttpUtility.UrlEncode), puts a configuration
+            // system of its own in place that doesn't see these settings: let it do so now and put
+            // this one back.
+            System.Web.HttpUtility.UrlEncode("a b");
+            typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, system);
             Configuration config = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system);
             config.AppSettings.Settings.Remove(key);
             if (value != null)
                 config.AppSettings.Settings.Add(key, value);
         }
 
-        private void Create(string file, string schema)
+        public void Create(string file, string schema)
         {
             string cs = ConnectionString(file);
             FbConnection.CreateDatabase(cs);
