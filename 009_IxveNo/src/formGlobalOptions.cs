@@ -138,13 +138,15 @@ namespace IxveNo
 				this.Cursor = Cursors.WaitCursor;
 				// Polls 20 times at 500 ms, about ten seconds in all. DoEvents keeps the window
 				// painting while the loop blocks the UI thread.
+				bool sawStart = false;
 				for (int i = 0; i < 20; i++)
 				{
 					Application.DoEvents();
-					if (FarmtekTimer.startHappened)
+					// The start is told once; the loop then goes on waiting for the stop's time.
+					if (FarmtekTimer.startHappened && !sawStart)
 					{
 						MessageBox.Show("I saw the start button being pushed.");
-						break;
+						sawStart = true;
 					}
 					et = FarmtekTimer.NextTimerEntry();
 					if (et != null)

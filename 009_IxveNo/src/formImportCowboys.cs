@@ -111,7 +111,7 @@ namespace IxveNo
 						int CowboyId = classes.Shared.NextId();
 
 						//Create the insert
-						sb.Append("insert into cowboy(cowboyid,firstname,lastname,address,address2,city,state,zip,country,phone,cellphone,cellcarrier,email,headerrating,heelerrating,associd,data1,data2,data3,data4,data5,birthdate,gender) values (");
+						sb.Append("insert into cowboy(cowboyid," + CowboyColumns.Replace("INTERNALID,", "") + ") values (");
 						sb.AppendFormat("{0},", CowboyId);
 
 						//Write out each piece of the import file as another part of the insert
@@ -156,7 +156,8 @@ namespace IxveNo
                             }
 						}
 
-						//Close off the insert with a )
+						//Close off the insert with a ) (the ratings are written with a comma after them)
+						if (sb[sb.Length - 1] == ',') sb.Length--;
 						sb.AppendFormat(")");
 
 						//Execute it

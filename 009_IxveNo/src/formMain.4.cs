@@ -136,8 +136,7 @@ namespace IxveNo
         }
 
 		/// <summary>
-		/// Combine Entry is always disabled here; it is also hidden when no roping is open, but is
-		/// not made visible again when one is.
+		/// Combine Entry is hidden when no roping is open and shown again when one is.
 		/// </summary>
 		private void menuEvents_DropDownOpening(object sender, EventArgs e)
 		{
@@ -162,7 +161,8 @@ namespace IxveNo
 				menuEventsRotations.Enabled = true;
 				menuEventsVariables.Enabled = true;
                 menuEventsWatchEvent.Enabled = true;
-                menuEventsCombineEntry.Enabled = false;
+                menuEventsCombineEntry.Enabled = true;
+                menuEventsCombineEntry.Visible = true;
 			}
 		}
 

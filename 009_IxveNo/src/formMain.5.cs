@@ -56,7 +56,7 @@ namespace IxveNo
 				Trace.WriteLine("Copying data file for Backup");
 				File.Copy(Path.Combine(AppInfo.dataFolder, AppInfo.currentDatabaseFilename), Path.Combine(AppInfo.dataFolder, "$backup$.bak"), true);
 
-				Compress.CompressFile(Path.Combine(AppInfo.dataFolder, Path.Combine(AppInfo.dataFolder, "$backup$.bak")), sfd.FileName);
+				Compress.CompressFile(Path.Combine(AppInfo.dataFolder, "$backup$.bak"), sfd.FileName);
 			}
 			catch (Exception ex)
 			{

@@ -18,6 +18,7 @@ namespace IxveNo
     {
         private WatchWindowDisplayInfo m_watchWindowDisplayInfo = new WatchWindowDisplayInfo();
         private HashSet<string> m_edgeMemberIds = null;
+        private ContextMenuStrip m_nameFormatMenu = null;
 
         #region File
         private void menuFileRefresh_Click(object sender, EventArgs e)
@@ -342,12 +343,14 @@ namespace IxveNo
 
         /// <summary>
         /// Shows the name format options under the button. Picking one turns it on or off, saves it
-        /// with the global settings and shows the report again.
+        /// with the global settings and shows the report again. The menu is made anew each time, so
+        /// it shows the current options, and the one made before is disposed.
         /// </summary>
         private void btnReportsNameFormat_Click(object sender, EventArgs e)
         {
             CowboyReportNameInfo info = AppInfo.globalSettings.cowboyReportNameInfo;
-            ContextMenuStrip menu = new ContextMenuStrip();
+            if (m_nameFormatMenu != null) m_nameFormatMenu.Dispose();
+            ContextMenuStrip menu = m_nameFormatMenu = new ContextMenuStrip();
             menu.Items.Add(NameFormatItem("Last Name First", info.lastNameFirst, delegate(bool on) { info.lastNameFirst = on; }));
             menu.Items.Add(NameFormatItem("Show First Name", info.showFirstName, delegate(bool on) { info.showFirstName = on; }));
             menu.Items.Add(NameFormatItem("Show First Initial", info.showFirstInitial, delegate(bool on) { info.showFirstInitial = on; }));

@@ -42,7 +42,11 @@ namespace IxveNo
             }
             if (MessageBox.Show("This will become the new roping order.  Are you sure you want this order?", 
                 "Change Roping Order", MessageBoxButtons.YesNo, MessageBoxIcon.Information) != DialogResult.Yes)
+            {
+                // btnOk carries DialogResult.OK; clearing it keeps the form and its edits open.
+                DialogResult = DialogResult.None;
                 return;
+            }
             // teamorder is written from grid position, starting at 1, so the saved order is
             // exactly the order shown. The Team column is saved as teamdesc alongside it.
             int x = 1;

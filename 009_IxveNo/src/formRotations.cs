@@ -135,9 +135,10 @@ namespace IxveNo
                 return;
 
             // The flag must be set before CreateRotations runs. Clearing first puts every team
-            // back among the candidates.
+            // back among the candidates, and the refresh counts them for "All".
             this.m_groupRopers = true;
             this.ClearAllRotations();
+            this.RefreshTeamGrid();
             this.CreateRotations();
             this.RefreshTeamGrid();
         }

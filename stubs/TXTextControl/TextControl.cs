@@ -146,7 +146,9 @@ namespace TXTextControl
             pd.PrintPage += (s, e) =>
             {
                 page++;
-                StringFormat tabs = new StringFormat();
+                // NoClip: on a printer page Mono measures a line shorter than it draws it, and a line
+                // whose box is too short is left out.
+                StringFormat tabs = new StringFormat(StringFormatFlags.NoClip);
                 tabs.SetTabStops(0, new float[] { 50 });
                 Graphics g = e.Graphics;
                 g.TranslateTransform(-e.PageSettings.HardMarginX, -e.PageSettings.HardMarginY);

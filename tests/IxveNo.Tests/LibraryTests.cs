@@ -75,20 +75,41 @@ namespace IxveNo.Tests
         [Fact]
         public void MachineSecurityKeepsItsKeys()
         {
-            byte[] key = { 1, 2, 3, 4, 5, 6, 7, 8 };
-            MachineSecurity.MachineKey = key;
-            MachineSecurity.ServerPublicKey = "server-key";
-            string privateKey = MachineSecurity.PrivateRSAEncryptionKey;
-            string publicKey = MachineSecurity.PublicRSAEncryptionKey;
+            // The keys are kept process-wide and in ./Data of the current folder and the user's
+            // registry: a key left behind registers this computer for every later program test,
+            // so the test works in a folder of its own and puts all of it back afterwards.
+            string[] cached = { "machineKey", "serverPublicKey", "privateRSAEncryptionKey", "publicRSAEncryptionKey" };
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+            object[] before = cached.Select(n => typeof(MachineSecurity).GetField(n, flags).GetValue(null)).ToArray();
+            string folder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetDirectoryName(TempFile("keys"));
+            var registry = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE", true);
+            bool hadSubkey = registry.GetSubKeyNames().Contains("EvviRoProductions");
+            try
+            {
+                byte[] key = { 1, 2, 3, 4, 5, 6, 7, 8 };
+                MachineSecurity.MachineKey = key;
+                MachineSecurity.ServerPublicKey = "server-key";
+                string privateKey = MachineSecurity.PrivateRSAEncryptionKey;
+                string publicKey = MachineSecurity.PublicRSAEncryptionKey;
 
-            Assert.Equal(key, MachineSecurity.MachineKey);
-            Assert.Equal("server-key", MachineSecurity.ServerPublicKey);
-            Assert.Contains("<D>", privateKey);
-            Assert.DoesNotContain("<D>", publicKey);
-            MachineSecurity.PrivateRSAEncryptionKey = "";
-            MachineSecurity.PublicRSAEncryptionKey = "";
-            Assert.Equal(privateKey, MachineSecurity.PrivateRSAEncryptionKey);
-            Assert.Equal(publicKey, MachineSecurity.PublicRSAEncryptionKey);
+                Assert.Equal(key, MachineSecurity.MachineKey);
+                Assert.Equal("server-key", MachineSecurity.ServerPublicKey);
+                Assert.Contains("<D>", privateKey);
+                Assert.DoesNotContain("<D>", publicKey);
+                MachineSecurity.PrivateRSAEncryptionKey = "";
+                MachineSecurity.PublicRSAEncryptionKey = "";
+                Assert.Equal(privateKey, MachineSecurity.PrivateRSAEncryptionKey);
+                Assert.Equal(publicKey, MachineSecurity.PublicRSAEncryptionKey);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = folder;
+                for (int i = 0; i < cached.Length; i++)
+                    typeof(MachineSecurity).GetField(cached[i], flags).SetValue(null, before[i]);
+                if (!hadSubkey && registry.GetSubKeyNames().Contains("EvviRoProductions"))
+                    registry.DeleteSubKeyTree("EvviRoProductions");
+            }
         }
 
         [DataContract]

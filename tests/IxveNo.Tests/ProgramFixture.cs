@@ -41,6 +41,9 @@ namespace IxveNo.Tests
             Database = new TestDatabase();
             ProgramFolder = Path.Combine(Database.Folder, "program");
             Directory.CreateDirectory(ProgramFolder);
+            // Mono's file dialogs open in the user's desktop folder and refuse every file name
+            // while that folder is missing (as on a fresh machine), so it is made as a desktop has it.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             foreach (string file in new[] { "fn.txt", "ln.txt" })
             {
                 string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file);
@@ -134,6 +137,31 @@ namespace IxveNo.Tests
             OnUi(() => timer.Dispose());
             Assert.True(seen, typeof(TForm).Name + " was not shown");
             return result;
+        }
+
+        /// <summary>
+        /// Runs a call that opens an Open or Save file dialog; when it is up, fileName is typed
+        /// into it and its Open/Save button is pressed (Mono's dialog form, reached by reflection).
+        /// </summary>
+        public void WithFileDialog(Action open, string fileName)
+        {
+            bool seen = false;
+            var timer = OnUi(() => new System.Windows.Forms.Timer { Interval = 100 });
+            timer.Tick += delegate
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                FileDialog dialog = form == null ? null : form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form) as FileDialog;
+                if (dialog == null || seen)
+                    return;
+                seen = true;
+                timer.Stop();
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = fileName;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+            };
+            OnUi(() => timer.Start());
+            OnUi(open);
+            OnUi(() => timer.Dispose());
+            Assert.True(seen, "no file dialog was shown");
         }
 
         private void AnswerDialogs()

@@ -91,8 +91,9 @@ namespace IxveNo.classes
                 if (m_camera == null)
                 {
                     m_camera = new Camera();
-                    m_camera.cameraIp = globalSettings.cameraIp;
                 }
+                // Follows the setting, so an address changed in Global Options is used at once.
+                m_camera.cameraIp = globalSettings.cameraIp;
                 return m_camera;
             }
         }

@@ -13,15 +13,16 @@ namespace IxveNo.classes
         dateGenerated = 2,
         expirationDate = 3,
 
-        // Member records (documents 1..n).
+        // Member records (documents 1..n). EdgeData.ParseData (CowboyData.cs) reads the same
+        // documents: 0-4 as id, names and the two ratings, 7-12 as the ropings history.
         acctnum = 0,
         firstname = 1,
         lastname = 2,
-        birthdate = 3,
-        city = 4,
-        state = 5,
-        pickupRating = 6,
-        returnRating = 7,
-        record_deleted = 8
+        pickupRating = 3,
+        returnRating = 4,
+        birthdate = 5,
+        city = 6,
+        state = 13,
+        record_deleted = 14
     }
 }
