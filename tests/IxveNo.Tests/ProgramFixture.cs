@@ -168,13 +168,21 @@ namespace IxveNo.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (form.GetType().Name != "MessageBoxForm" || !form.Visible || form.Tag as string == "answered")
+                if (form.GetType().Name != "MessageBoxForm" || !form.Visible)
+                    continue;
+                // A box still up a second after its answer (given before its dialog loop began)
+                // is answered again; its text is recorded once.
+                if (form.Tag is DateTime && DateTime.Now - (DateTime)form.Tag < TimeSpan.FromSeconds(1))
                     continue;
                 string text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as string ?? form.Text;
-                lock (Messages)
-                    Messages.Add(text);
-                form.Tag = "answered";
-                DialogResult answer = Answers.Where(a => text.Contains(a.Key)).Select(a => a.Value).DefaultIfEmpty(DialogResult.None).First();
+                List<KeyValuePair<string, DialogResult>> rules;
+                try { rules = Answers.ToList(); }
+                catch (Exception) { continue; } // the test thread is changing the rules: next tick
+                if (!(form.Tag is DateTime))
+                    lock (Messages)
+                        Messages.Add(text);
+                form.Tag = DateTime.Now;
+                DialogResult answer = rules.Where(a => text.Contains(a.Key)).Select(a => a.Value).DefaultIfEmpty(DialogResult.None).First();
                 if (answer == DialogResult.None)
                 {
                     var buttons = (MessageBoxButtons)form.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
