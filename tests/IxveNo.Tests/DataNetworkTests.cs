@@ -40,31 +40,6 @@ namespace IxveNo.Tests
             target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { target, EventArgs.Empty });
         }
 
-        /// <summary>Answers each modal form of type T that shows up while it runs (until disposed).</summary>
-        private IDisposable Answer<T>(Action<T> act) where T : Form
-        {
-            var timer = program.OnUi(() => new System.Windows.Forms.Timer { Interval = 100 });
-            timer.Tick += delegate
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Tag as string != "answered");
-                if (form == null) return;
-                form.Tag = "answered";
-                act(form);
-            };
-            program.OnUi(() => timer.Start());
-            return timer;
-        }
-
-        private IDisposable AnswerInput(string text)
-        {
-            return Answer<formInput>(f =>
-            {
-                ((Control)Get(f, "edAnswer")).Text = text;
-                Invoke(f, "btnOk_Click");
-                f.DialogResult = DialogResult.OK;
-            });
-        }
-
         private string Caption()
         {
             return program.OnUi(() => program.Main.Text);
@@ -97,7 +72,7 @@ namespace IxveNo.Tests
         /// <summary>File > Associations: adds the association when asked, then makes it active.</summary>
         private void MakeActive(string title, bool add)
         {
-            using (AnswerInput(title))
+            using (program.AnswerInput(title))
                 program.WithDialog<formAssociations, bool>(() => program.Click("menuFileAssociations_Click"), f =>
                 {
                     if (add) Invoke(f, "btnAdd_Click");
@@ -118,7 +93,7 @@ namespace IxveNo.Tests
             using (var zip = new ZipFile(backup))
                 Assert.NotNull(zip.GetEntry("archive.fdb"));
 
-            using (AnswerInput("Restored Job"))
+            using (program.AnswerInput("Restored Job"))
                 program.WithFileDialog(() => program.Click("menuToolsRestoreDatabase_Click"), backup);
             Assert.Contains(program.Messages, m => m.StartsWith("Restore Complete"));
             string file = (string)Scalar(Local(TestDatabase.AssocFile), "select filename from associations where title=@p0", "Restored Job");

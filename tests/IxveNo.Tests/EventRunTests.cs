@@ -103,7 +103,7 @@ namespace IxveNo.Tests
             NewDrawpot("PickDraw", EventInfo.TYPE_PICK_DRAW, 2, 2);
             int picked = AddTeam(AppInfo.roping.id, "Picked", RopingTeam.STAT_PICK_PERM, RopingTeam.NO_ORDER_YET);
             program.OnUi(() => AppInfo.roping.LoadTeams());
-            using (Answer<formDrawTeams>(f => { Invoke(f, "btnPerformDraw_Click"); f.Close(); }, f => ((Control)ProgramFixture.Field(f, "labTeamsExpected")).Text != "0"))
+            using (program.Answer<formDrawTeams>(f => { Invoke(f, "btnPerformDraw_Click"); f.Close(); }, f => ((Control)ProgramFixture.Field(f, "labTeamsExpected")).Text != "0"))
             {
                 program.WithDialog<formArrangePickNDraw, bool>(() => program.Click("menuEventsArrange_Click"), f =>
                 {
@@ -171,7 +171,7 @@ namespace IxveNo.Tests
 
                 var grid = (UltraGrid)ProgramFixture.Field(f, "ugTeams");
                 grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().First(r => r.Cells["teamid"].Value.Equals(ids[4]));
-                using (AnswerInput("1"))
+                using (program.AnswerInput("1"))
                     Invoke(f, "btnChangeRotations_Click");
                 Assert.Equal(1, Count("select rotation from teams where teamid=" + ids[4]));
 
@@ -194,7 +194,7 @@ namespace IxveNo.Tests
             formPerform perform = OpenPerform();
             try
             {
-                using (Answer<formTimeEntry>(f =>
+                using (program.Answer<formTimeEntry>(f =>
                 {
                     ((Control)ProgramFixture.Field(f, "edTime")).Text = "7.5";
                     ((CheckBox)ProgramFixture.Field(f, "cbPenaltyLeg")).Checked = true;
@@ -204,8 +204,8 @@ namespace IxveNo.Tests
 
                 // the next team is up; no time, and the heeler missed (key 2 in formWhoMissed)
                 Assert.Equal(ids[1], ActiveTeam(perform));
-                using (Answer<formWhoMissed>(f => Invoke(f, "formWhoMissed_KeyPress", new KeyPressEventArgs('2'))))
-                using (Answer<formTimeEntry>(f =>
+                using (program.Answer<formWhoMissed>(f => Invoke(f, "formWhoMissed_KeyPress", new KeyPressEventArgs('2'))))
+                using (program.Answer<formTimeEntry>(f =>
                 {
                     ((CheckBox)ProgramFixture.Field(f, "cbNoTime")).Checked = true;
                     Invoke(f, "btnOk_Click");
@@ -224,7 +224,7 @@ namespace IxveNo.Tests
             formPerform perform = OpenPerform();
             try
             {
-                using (AnswerInput("3"))
+                using (program.AnswerInput("3"))
                     Invoke(perform, "ugTeams_KeyPress", new KeyPressEventArgs('j'));
                 Assert.Equal(ids[2], ActiveTeam(perform));
 
@@ -232,7 +232,7 @@ namespace IxveNo.Tests
                 Assert.Equal(ids[2], NextToRope(perform));
 
                 // team 3 rolls one team down: team 4 ropes first, then team 3 comes back
-                using (AnswerInput("1"))
+                using (program.AnswerInput("1"))
                     Invoke(perform, "btnRollTeam_Click");
                 Assert.Equal(ids[3], NextToRope(perform));
                 TimeActive(perform, "9");
@@ -439,7 +439,7 @@ namespace IxveNo.Tests
                 { "callbacks", name }, { "singleranking", "6.50" }, { "teamranking", "6.50" },
                 { "roperranking", "6.50" }, { "settings", "Entry Fee" }, { "freeruns", "0 free runs" },
             };
-            using (AnswerInput("1"))
+            using (program.AnswerInput("1"))
             {
                 foreach (var report in expected)
                 {
@@ -450,7 +450,7 @@ namespace IxveNo.Tests
             }
 
             string file = Path.Combine(program.ProgramFolder, "free-runs-report.rtf");
-            SaveAs(() => program.Click("btnReportsSaveReportAs_Click"), file);
+            program.WithFileDialog(() => program.Click("btnReportsSaveReportAs_Click"), file);
             Assert.Contains("free runs", File.ReadAllText(file));
         }
 
@@ -646,7 +646,7 @@ namespace IxveNo.Tests
         {
             // the draw starts once the form has loaded and asked its questions (it then shows the
             // teams expected)
-            using (Answer<formDrawTeams>(f => { Invoke(f, "btnPerformDraw_Click"); f.Close(); }, f => ((Control)ProgramFixture.Field(f, "labTeamsExpected")).Text != "0"))
+            using (program.Answer<formDrawTeams>(f => { Invoke(f, "btnPerformDraw_Click"); f.Close(); }, f => ((Control)ProgramFixture.Field(f, "labTeamsExpected")).Text != "0"))
                 program.Click("menuEventsArrange_Click");
             return Count("select count(*) from teams where ropingid=" + AppInfo.roping.id);
         }
@@ -679,7 +679,7 @@ namespace IxveNo.Tests
 
         private void TimeActive(formPerform perform, string time)
         {
-            using (Answer<formTimeEntry>(f =>
+            using (program.Answer<formTimeEntry>(f =>
             {
                 ((Control)ProgramFixture.Field(f, "edTime")).Text = time;
                 Invoke(f, "btnOk_Click");
@@ -785,52 +785,6 @@ namespace IxveNo.Tests
         private void Invoke(object target, string method, EventArgs args)
         {
             program.Call(target, method, target, args);
-        }
-
-        /// <summary>
-        /// Runs a call that opens a Save dialog and saves to file through Mono's dialog form, as
-        /// ProgramFixture.WithFileDialog does, pressing Save again on each tick until it closes.
-        /// </summary>
-        private void SaveAs(Action open, string file)
-        {
-            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-            var timer = program.OnUi(() => new System.Windows.Forms.Timer { Interval = 200 });
-            timer.Tick += delegate
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
-                var dialog = form == null ? null : form.GetType().GetField("owner", flags).GetValue(form) as FileDialog;
-                if (dialog == null) return;
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = file;
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", flags).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
-            };
-            program.OnUi(() => timer.Start());
-            try { program.OnUi(open); }
-            finally { program.OnUi(() => timer.Dispose()); }
-        }
-
-        /// <summary>Answers each modal form of type T that shows up while it runs (until disposed).</summary>
-        private IDisposable Answer<T>(Action<T> act, Func<T, bool> ready = null) where T : Form
-        {
-            var timer = program.OnUi(() => new System.Windows.Forms.Timer { Interval = 100 });
-            timer.Tick += delegate
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Tag as string != "answered");
-                if (form == null || (ready != null && !ready(form)) || Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.GetType().Name == "MessageBoxForm")) return;
-                form.Tag = "answered";
-                act(form);
-            };
-            program.OnUi(() => timer.Start());
-            return timer;
-        }
-
-        private IDisposable AnswerInput(string text)
-        {
-            return Answer<formInput>(f =>
-            {
-                ((Control)ProgramFixture.Field(f, "edAnswer")).Text = text;
-                Invoke(f, "btnOk_Click");
-                f.DialogResult = DialogResult.OK;
-            });
         }
     }
 }

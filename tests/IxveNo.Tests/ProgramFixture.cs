@@ -164,6 +164,35 @@ namespace IxveNo.Tests
             Assert.True(seen, "no file dialog was shown");
         }
 
+        /// <summary>
+        /// Answers each modal form of type T that shows up until the result is disposed: act runs
+        /// on it once it is ready and no message box is up.
+        /// </summary>
+        public IDisposable Answer<T>(Action<T> act, Func<T, bool> ready = null) where T : Form
+        {
+            var timer = OnUi(() => new System.Windows.Forms.Timer { Interval = 100 });
+            timer.Tick += delegate
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Tag as string != "answered");
+                if (form == null || (ready != null && !ready(form)) || Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.GetType().Name == "MessageBoxForm")) return;
+                form.Tag = "answered";
+                act(form);
+            };
+            OnUi(() => timer.Start());
+            return timer;
+        }
+
+        /// <summary>Types text into each formInput that shows up and presses its OK.</summary>
+        public IDisposable AnswerInput(string text)
+        {
+            return Answer<formInput>(f =>
+            {
+                ((Control)Field(f, "edAnswer")).Text = text;
+                Call(f, "btnOk_Click", f, EventArgs.Empty);
+                f.DialogResult = DialogResult.OK;
+            });
+        }
+
         private void AnswerDialogs()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
