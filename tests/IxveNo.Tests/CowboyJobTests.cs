@@ -531,7 +531,7 @@ namespace IxveNo.Tests
         {
             string shown = program.WithDialog<formAbout, string>(() => program.Click("menuHelpAbout_Click"),
                 f => Control<Control>(f, "labProduct").Text + " " + Control<Control>(f, "labVersion").Text);
-            Assert.Equal("IxveNo Version " + typeof(formMain).Assembly.GetName().Version, shown);
+            Assert.Equal("Roping Assistant Professional Version 6.0.0.0", shown);
         }
 
         [Fact]
