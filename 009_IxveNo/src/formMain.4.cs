@@ -682,6 +682,7 @@ namespace IxveNo
                 AppInfo.networkConnection.Disconnect();
                 formSubscription frm = new formSubscription();
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception exc)
             {

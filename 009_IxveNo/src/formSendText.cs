@@ -90,7 +90,7 @@ namespace IxveNo
             {
                 //Force the user to first get a texting profile
                 MessageBox.Show("You must first create a texting profile before you send your first text.", "Create a texting profile");
-                formTextingProfile form = new formTextingProfile();
+                using formTextingProfile form = new formTextingProfile();
                 if (form.ShowDialog() != DialogResult.OK)
                 {
                     // Closing from Load when no profile is created ends the form before any counts

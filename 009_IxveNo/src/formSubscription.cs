@@ -227,7 +227,7 @@ namespace IxveNo
 			if(MessageBox.Show("Your credit card will be billed for $"+billingPrice.ToString("0.00"), "Subscription Price", MessageBoxButtons.OKCancel) != DialogResult.OK)
 				return;
 
-			formAgreement frm = new formAgreement(null);
+			using formAgreement frm = new formAgreement(null);
 			if(DialogResult.OK != frm.ShowDialog())
 			{
 				Shared.StatLog("Agreement declined");

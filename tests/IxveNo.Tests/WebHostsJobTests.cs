@@ -155,13 +155,16 @@ namespace IxveNo.Tests
         }
 
         [Fact]
-        public void CrashLogIsPosted()
+        public void EveryCrashLogOfASessionIsPosted()
         {
             string marker = "crash marker " + Guid.NewGuid().ToString("N");
             File.AppendAllText(Path.Combine(program.ProgramFolder, "team.log"), "first line\r\n" + marker + "\r\n");
-            Assert.True((bool)program.Call(ProgramType("IxveNo.Program"), "SendCrashLog", "Crash"));
+            // Each post's connection is given back, so later posts through the same host go out too.
+            for (int i = 0; i < 3; i++)
+                Assert.True((bool)program.Call(ProgramType("IxveNo.Program"), "SendCrashLog", "Crash"), "crash log " + (i + 1) + " was not posted");
 
-            string log = File.ReadAllText(Directory.GetFiles(web.Kept("crashlogs")).Single());
+            Assert.Equal(3, Directory.GetFiles(web.Kept("crashlogs")).Length);
+            string log = File.ReadAllText(Directory.GetFiles(web.Kept("crashlogs")).First());
             Assert.Contains("logtype: Crash", log);
             Assert.Contains("first line\r\n" + marker, log);
             Assert.Contains("reg: " + Shared.ropingAssistantProId, log);

@@ -1457,6 +1457,7 @@ namespace IxveNo.classes
 
                 System.IO.StreamReader sr = new System.IO.StreamReader(req.GetResponse().GetResponseStream());
                 res = sr.ReadToEnd();
+                sr.Close();
 
             }
             catch
