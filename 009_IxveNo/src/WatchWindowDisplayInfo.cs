@@ -25,8 +25,8 @@ namespace IxveNo
         /// </summary>
         public int displayTimeInSeconds = 10;
         /// <summary>
-        /// Colour names are held as text rather than as colour values; they are presumably mapped
-        /// to colours when the screen is drawn.
+        /// Colour names are held as text rather than as colour values; formWatchRoping maps them
+        /// to colours (Color.FromName) when it lays its window out.
         /// </summary>
         public string textColor = "Black";
         public string backgroundColor = "WhiteSmoke";

@@ -211,7 +211,7 @@ namespace IxveNo
                     return;
                 }
             }
-            formWatchRoping frm = new formWatchRoping(ropingId);
+            formWatchRoping frm = new formWatchRoping(ropingId, m_watchWindowDisplayInfo);
             frm.Show();
         }
         #endregion
@@ -398,12 +398,15 @@ namespace IxveNo
         }
 
         /// <summary>
-        /// The settings are kept for this session; the form writes them back only on Ok.
+        /// The settings are kept for this session; the form writes them back only on Ok, and the
+        /// watch windows open now follow them.
         /// </summary>
         private void menuToolsWatchManager_Click(object sender, EventArgs e)
         {
             formWatchWindowSettings frm = new formWatchWindowSettings(m_watchWindowDisplayInfo);
-            frm.ShowDialog();
+            if (frm.ShowDialog() == DialogResult.OK)
+                foreach (formWatchRoping watching in AppInfo.eventsBeingWatched)
+                    watching.ApplySettings();
             frm.Dispose();
         }
 

@@ -286,6 +286,105 @@ namespace IxveNo.Tests
             }
         }
 
+        [Fact]
+        public void EachTimedRunStartsTheCamerasTrackingSequence()
+        {
+            using (var camera = UseCamera())
+            using (var timer = new TimerStandIn(46))
+            {
+                try
+                {
+                    GenericRoping roping = OpenRoping("Tracked");
+                    AppInfo.globalSettings.useFarmtekTimer = true;
+                    AppInfo.globalSettings.timerPort = 46;
+                    FarmtekTimer.StartProcessing();
+                    Assert.Equal("A9999B", AppInfo.runTrackingSequence);
+                    formPerform perform = OpenPerform(roping.tOrder[0]);
+                    for (int run = 1; run <= 2; run++)
+                    {
+                        program.WithDialog<formTimeEntry, bool>(() => program.Call(perform, "btnTimeTeam_Click", perform, EventArgs.Empty), f =>
+                        {
+                            timer.Send("run 9." + run);
+                            Pump(() => ((Control)ProgramFixture.Field(f, "labTimer")).Text.StartsWith("Time from the timer"), 10000);
+                            program.Call(f, "btnOk_Click", f, EventArgs.Empty);
+                            return true;
+                        });
+                        // A (the turn preset), waits of 3.6 seconds, then B (the wide preset).
+                        Assert.True(Wait(() => camera.Commands.Count(c => c.Contains("gotoserverpresetname")) == 2 * run, 15000), "run " + run + " was not tracked");
+                        Assert.True(Wait(() => (string)ProgramFixture.Field(typeof(Camera), "m_currentPanningSeq") == "", 5000));
+                    }
+                    Assert.Equal(new[] { "turn", "wide", "turn", "wide" },
+                        camera.Commands.Where(c => c.Contains("gotoserverpresetname")).Select(c => c.Substring(c.IndexOf('=') + 1)));
+                }
+                finally
+                {
+                    ClosePerform();
+                    StopTimer();
+                    StopCamera();
+                }
+            }
+        }
+
+        // ---------------------------------------------------------------- watch window
+
+        [Fact]
+        public void WatchWindowFollowsTheWatchManagersSettings()
+        {
+            GenericRoping roping = OpenRoping("Watched", 9.5);
+            program.Click("menuEventsWatchEvent_Click");
+            formWatchRoping watch = program.OnUi(() => AppInfo.eventsBeingWatched.Single(w => w.ropingId == roping.id));
+            var headings = (Label[])ProgramFixture.Field(watch, "labHeadings");
+            var bodies = (Control[])ProgramFixture.Field(watch, "panelBodies");
+            // Numbered as HideAllStatsButOne numbers them; consolation is off by default.
+            Func<int[]> shown = () => program.OnUi(() => Enumerable.Range(0, 7).Where(i => headings[i].Visible && bodies[i].Visible).ToArray());
+            try
+            {
+                Assert.Equal(new[] { 0, 1, 3, 4, 5, 6 }, shown());
+
+                WatchManager(f =>
+                {
+                    ((CheckBox)ProgramFixture.Field(f, "cbShowWhosComing")).Checked = false;
+                    ((Control)ProgramFixture.Field(f, "edFontSize")).Text = "30";
+                    ((Control)ProgramFixture.Field(f, "edTextColor")).Text = "Navy";
+                });
+                Assert.Equal(new[] { 0, 1, 3, 4, 6 }, shown());
+                Assert.Equal(30f, program.OnUi(() => bodies[0].Font.SizeInPoints));
+                Assert.Equal(22f, program.OnUi(() => headings[0].Font.SizeInPoints));
+                Assert.Equal(Color.Navy, program.OnUi(() => bodies[0].ForeColor));
+
+                WatchManager(f =>
+                {
+                    ((CheckBox)ProgramFixture.Field(f, "cbSingleWindow")).Checked = true;
+                    ((Control)ProgramFixture.Field(f, "edDisplayTime")).Text = "1";
+                    ((Control)ProgramFixture.Field(f, "edSingleWidth")).Text = "300";
+                    ((Control)ProgramFixture.Field(f, "edSingleHeight")).Text = "500";
+                });
+                Assert.Equal(new Size(300, 500), program.OnUi(() => watch.Size));
+                // One panel at a time, turning every second: current team, previous team, round...
+                Assert.Equal(new[] { 4 }, shown());
+                Assert.True(Wait(() => shown().SequenceEqual(new[] { 3 }), 5000));
+                Assert.True(Wait(() => shown().SequenceEqual(new[] { 0 }), 5000));
+            }
+            finally
+            {
+                program.OnUi(() => watch.Close());
+                typeof(formMain).GetField("m_watchWindowDisplayInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .SetValue(program.Main, new WatchWindowDisplayInfo());
+            }
+        }
+
+        /// <summary>Tools > Watch Manager: edit changes the form's fields, then Ok.</summary>
+        private void WatchManager(Action<formWatchWindowSettings> edit)
+        {
+            program.WithDialog<formWatchWindowSettings, bool>(() => program.Click("menuToolsWatchManager_Click"), f =>
+            {
+                edit(f);
+                program.Call(f, "btnOk_Click", f, EventArgs.Empty);
+                f.DialogResult = DialogResult.OK;
+                return true;
+            });
+        }
+
         // ---------------------------------------------------------------- setup
 
         /// <summary>

@@ -190,6 +190,8 @@ namespace IxveNo.classes
             if (line == "S")
             {
                 m_startHappened = true;
+                // The camera follows the run with the tracking sequence (Live Camera View).
+                if (AppInfo.globalSettings.useCamera) AppInfo.camera.RunPanningSequence(AppInfo.runTrackingSequence);
                 return;
             }
             if (line.StartsWith("T "))
