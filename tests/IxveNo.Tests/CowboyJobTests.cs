@@ -34,11 +34,11 @@ namespace IxveNo.Tests
             return name + new string(Guid.NewGuid().ToString("N").Where(char.IsLetter).Take(6).ToArray());
         }
 
-        private int NewCowboy(string first, string last, string city = "")
+        private int NewCowboy(string first, string last, string city = "", string state = "TX")
         {
             return program.OnUi(() =>
             {
-                var c = new Cowboy { firstName = first, lastName = last, city = city, state = "TX", headerRating = 4, heelerRating = 5 };
+                var c = new Cowboy { firstName = first, lastName = last, city = city, state = state, headerRating = 4, heelerRating = 5 };
                 c.Save();
                 return c.id;
             });
@@ -157,6 +157,52 @@ namespace IxveNo.Tests
             });
             Assert.Equal(ViewStyleBand.OutlookGroupBy, layout.Item1);
             Assert.Equal(DefaultableBoolean.True, layout.Item2);
+        }
+
+        [Fact]
+        public void AdvancedFeaturesFilterRowAndGroupByBoxFilterAndGroupTheList()
+        {
+            string first = Unique("Adv");
+            int whitfield = NewCowboy(first, "Whitfield", state: "OK");
+            NewCowboy(first, "Whitley");
+            NewCowboy(first, "Brown");
+            Find(first);
+            program.OnUi(() => Control<UltraTabControl>(program.Main, "tabControlMain").SelectedTab = Control<UltraTabControl>(program.Main, "tabControlMain").Tabs["cowboys"]);
+            var grid = program.OnUi(() => Control<UltraGrid>(program.Main, "ugCowboys"));
+            var view = (DataGridView)grid;
+            var advanced = program.OnUi(() => Control<CheckBox>(program.Main, "cbCowboysAdvancedFeatures"));
+            // The grid as drawn: each row's group header, if it starts a group, and last name.
+            Func<List<string>> shown = () => program.OnUi(() =>
+            {
+                view.Refresh();
+                return view.Rows.Cast<DataGridViewRow>().Select(r => (r.Tag == null ? "" : r.Tag + " / ") + r.Cells["LASTNAME"].Value).ToList();
+            });
+            Func<int> boxes = () => program.OnUi(() => grid.Controls.OfType<TextBox>().Count(t => t.Visible) + grid.Controls.OfType<ComboBox>().Count(c => c.Visible));
+
+            program.OnUi(() => advanced.Checked = true);
+            Assert.Equal(3, shown().Count);
+            int columns = program.OnUi(() => view.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible));
+            Assert.Equal(columns + 1, boxes());
+
+            TextBox lastName = program.OnUi(() => grid.Controls.OfType<TextBox>().Single(t => t.Left == view.GetColumnDisplayRectangle(view.Columns["LASTNAME"].Index, false).X));
+            program.OnUi(() => lastName.Text = "wHIt");
+            Assert.Equal(new[] { "Whitfield", "Whitley" }, shown().OrderBy(x => x));
+            program.OnUi(() => lastName.Text = "");
+            Assert.Equal(3, shown().Count);
+
+            program.OnUi(() => grid.Controls.OfType<ComboBox>().Single().SelectedItem = "Group by: State");
+            List<string> grouped = shown();
+            Assert.Equal("State: OK (1) / Whitfield", grouped[0]);
+            Assert.StartsWith("State: TX (2) / ", grouped[1]);
+            Assert.DoesNotContain(" / ", grouped[2]);
+            Activate(whitfield);
+            Assert.Equal(Listed().IndexOf(whitfield), program.OnUi(() => grid.ActiveRow.Index));
+
+            program.OnUi(() => advanced.Checked = false);
+            List<string> plain = shown();
+            Assert.Equal(3, plain.Count);
+            Assert.DoesNotContain(plain, r => r.Contains(" / "));
+            Assert.Equal(0, boxes());
         }
 
         [Fact]
