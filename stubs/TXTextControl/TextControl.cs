@@ -46,6 +46,8 @@ namespace TXTextControl
     {
         // Page breaks (RTF \page, or \f in text) are kept in the text as \f; RTF carries them in as this mark.
         const char PageMark = '\uE000';
+        // The RTF header group, which Mono's RichTextBox drops, is shown in its place (the top) as text; RTF carries its end in as this mark.
+        const char HeaderMark = '\uE001';
         const int TwipsPerChar = 120;   // a 10-point monospaced character, for laying frames out as text
 
         string m_data = "";
@@ -55,6 +57,8 @@ namespace TXTextControl
         readonly Dictionary<int, (int Start, int Length)> m_frameText = new Dictionary<int, (int Start, int Length)>();
         // pages whose frames changed since they were laid out; laid out together when next shown or read
         readonly SortedSet<int> m_pendingPages = new SortedSet<int>();
+        // the header's length at the top of the shown text; printed at the top of each page
+        int m_headerLength;
         bool m_showingFrames;
         BorderStyle m_borderStyle = BorderStyle.Fixed3D;
         EditMode m_editMode = EditMode.Edit;
@@ -128,7 +132,7 @@ namespace TXTextControl
             }
         }
 
-        /// <summary>Prints the document on the default printer: its text line by line, page by page, and each text frame at its place on its page.</summary>
+        /// <summary>Prints the document on the default printer: its text line by line, page by page, its header at the top of each page, and each text frame at its place on its page.</summary>
         public void Print(string documentName)
         {
             using (PrintDocument pd = CreatePrintDocument(documentName)) pd.Print();
@@ -137,6 +141,8 @@ namespace TXTextControl
         PrintDocument CreatePrintDocument(string documentName)
         {
             List<PrintLine> lines = PrintLines();
+            List<PrintLine> header = lines.Where(l => l.Header).ToList();
+            lines.RemoveAll(l => l.Header);
             int lastFramePage = TextFrames.Count == 0 ? 0 : TextFrames.Max(f => f.Page);
             PrintDocument pd = new PrintDocument();
             pd.DocumentName = documentName;
@@ -151,19 +157,26 @@ namespace TXTextControl
                 StringFormat tabs = new StringFormat(StringFormatFlags.NoClip);
                 tabs.SetTabStops(0, new float[] { 50 });
                 Graphics g = e.Graphics;
+                // Mono draws a printer page's text a point a unit whatever the page unit, and its shapes in the page
+                // unit: both in points, scaled to the hundredths of an inch the page's bounds are in. Each page gets
+                // the same Graphics, transform and all.
+                g.PageUnit = GraphicsUnit.Point;
+                g.ResetTransform();
+                g.ScaleTransform(0.72f, 0.72f);
                 g.TranslateTransform(-e.PageSettings.HardMarginX, -e.PageSettings.HardMarginY);
                 Rectangle area = e.MarginBounds;
                 float y = area.Top;
+                int h = 0;  // the header's lines drawn on this page
                 while (next < lines.Count)
                 {
-                    PrintLine line = lines[next];
+                    PrintLine line = h < header.Count ? header[h] : lines[next];
                     if (line.Text == "\f") { next++; break; }
+                    tabs.Alignment = line.Alignment == HorizontalAlignment.Center ? StringAlignment.Center : line.Alignment == HorizontalAlignment.Right ? StringAlignment.Far : StringAlignment.Near;
                     float height = g.MeasureString(line.Text.Length == 0 ? " " : line.Text, line.Font, area.Width, tabs).Height;
                     if (y + height > area.Bottom && y > area.Top) break;
-                    tabs.Alignment = line.Alignment == HorizontalAlignment.Center ? StringAlignment.Center : line.Alignment == HorizontalAlignment.Right ? StringAlignment.Far : StringAlignment.Near;
                     g.DrawString(line.Text, line.Font, Brushes.Black, new RectangleF(area.Left, y, area.Width, height), tabs);
                     y += height;
-                    next++;
+                    if (h < header.Count) h++; else next++;
                 }
                 tabs.Alignment = StringAlignment.Near;
                 foreach (TextFrame frame in TextFrames.Where(f => f.Page == page))
@@ -184,9 +197,9 @@ namespace TXTextControl
             return m.Success ? (int)(int.Parse(m.Groups[1].Value) / 14.4) : fallback;
         }
 
-        class PrintLine { public string Text; public Font Font; public HorizontalAlignment Alignment; }
+        class PrintLine { public string Text; public Font Font; public HorizontalAlignment Alignment; public bool Header; }
 
-        /// <summary>The shown lines with their fonts and alignment, page breaks as "\f" lines; frames' text laid out in the view is left out.</summary>
+        /// <summary>The shown lines with their fonts and alignment, page breaks as "\f" lines, the header's marked; frames' text laid out in the view is left out.</summary>
         List<PrintLine> PrintLines()
         {
             List<PrintLine> lines = new List<PrintLine>();
@@ -200,6 +213,7 @@ namespace TXTextControl
                 if (!m_frameText.Values.Any(r => start >= r.Start && start < r.Start + r.Length) && !(i == text.Length && start == i && lines.Count > 0))
                 {
                     PrintLine line = new PrintLine { Text = text.Substring(start, i - start), Font = Font, Alignment = HorizontalAlignment.Left };
+                    line.Header = start < m_headerLength;
                     if (line.Text.Length > 0)
                     {
                         Select(start, 1);
@@ -223,6 +237,7 @@ namespace TXTextControl
             m_links.Clear();
             m_frameText.Clear();
             m_pendingPages.Clear();
+            m_headerLength = 0;
             if (m_type == StringStreamType.HTMLFormat)
             {
                 base.Text = HtmlToText(m_data, m_links);
@@ -235,11 +250,18 @@ namespace TXTextControl
             }
             else if (m_data.TrimStart().StartsWith(@"{\rtf"))
             {
-                base.Rtf = Regex.Replace(m_data, @"\\page(?![a-zA-Z])\s?", @"\par\u-8192?");
+                string rtf = Regex.Replace(m_data, @"\{\\header\b ?((?>\\[{}\\]|[^{}]|\{(?<o>)|\}(?<-o>))*(?(o)(?!)))\}", @"{$1}\u-8191?");
+                base.Rtf = Regex.Replace(rtf, @"\\page(?![a-zA-Z])\s?", @"\par\u-8192?");
                 for (int i = base.Text.IndexOf(PageMark); i >= 0; i = base.Text.IndexOf(PageMark, i + 1))
                 {
                     Select(i, 1);
                     SelectedText = "\f";
+                }
+                m_headerLength = base.Text.IndexOf(HeaderMark);
+                if (m_headerLength >= 0)
+                {
+                    Select(m_headerLength, 1);
+                    SelectedText = "";
                 }
             }
             else
