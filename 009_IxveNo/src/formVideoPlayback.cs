@@ -72,13 +72,22 @@ namespace IxveNo
 
         private void ShowFrame(int index)
         {
+            ShowFrameIn(pbFrame, m_frames[index]);
+            if (tbPosition.Value != index)
+                tbPosition.Value = index;
+            labStatus.Text = "Frame " + (index + 1) + " of " + m_frames.Count;
+        }
+
+        /// <summary>Shows a recorded JPEG frame in the picture box; a damaged frame is skipped.</summary>
+        internal static void ShowFrameIn(PictureBox box, byte[] frame)
+        {
             try
             {
-                using (MemoryStream ms = new MemoryStream(m_frames[index]))
+                using (MemoryStream ms = new MemoryStream(frame))
                 using (Image img = Image.FromStream(ms))
                 {
-                    Image old = pbFrame.Image;
-                    pbFrame.Image = new Bitmap(img);
+                    Image old = box.Image;
+                    box.Image = new Bitmap(img);
                     if (old != null) old.Dispose();
                 }
             }
@@ -86,9 +95,6 @@ namespace IxveNo
             {
                 // A damaged frame is skipped.
             }
-            if (tbPosition.Value != index)
-                tbPosition.Value = index;
-            labStatus.Text = "Frame " + (index + 1) + " of " + m_frames.Count;
         }
 
         private void StartPlaying()

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using IxveNo.classes;
 
@@ -201,20 +200,7 @@ namespace IxveNo
         private void timerVideo_Tick(object sender, EventArgs e)
         {
             if (!pbLastRunVideo.Visible) return;
-            try
-            {
-                using (MemoryStream ms = new MemoryStream(m_frames[m_frame]))
-                using (Image img = Image.FromStream(ms))
-                {
-                    Image old = pbLastRunVideo.Image;
-                    pbLastRunVideo.Image = new Bitmap(img);
-                    if (old != null) old.Dispose();
-                }
-            }
-            catch
-            {
-                // A damaged frame is skipped.
-            }
+            formVideoPlayback.ShowFrameIn(pbLastRunVideo, m_frames[m_frame]);
             m_frame = (m_frame + 1) % m_frames.Count;
         }
 
