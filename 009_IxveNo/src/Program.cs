@@ -291,6 +291,7 @@ namespace IxveNo
                         formPurchaseSubscription purchaseForm = new formPurchaseSubscription();
                         purchaseForm.AvailableSubscriptions = subInfo;
                         purchaseForm.ShowDialog();
+                        purchaseForm.Dispose();
                     }
                     catch (Exception e)
                     {

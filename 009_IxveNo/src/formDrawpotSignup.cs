@@ -227,6 +227,7 @@ namespace IxveNo
         {
             formTeamSignup form = new formTeamSignup();
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void ugCowboys_DoubleClick(object sender, EventArgs e)
@@ -338,6 +339,7 @@ namespace IxveNo
             sb.Append("}}");
             formReport form = new formReport(sb.ToString(), formReport.REPORT_TYPE_RTF, "Drawpot Entries");
             form.ShowDialog();
+            form.Dispose();
         }
 
     }

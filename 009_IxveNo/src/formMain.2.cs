@@ -760,6 +760,7 @@ namespace IxveNo
                 return;
             formRotations p = new formRotations();
             p.ShowDialog();
+            p.Dispose();
         }
 
         private void menuEventsRotations_Click(object sender, System.EventArgs e)

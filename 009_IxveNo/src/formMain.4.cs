@@ -755,6 +755,7 @@ namespace IxveNo
             // Prints whatever roping list was last built for the selected cowboy.
             formReport frm = new formReport(m_currentCowboyRopingList.ToString(), formReport.REPORT_TYPE_HTML, "Roping List");
             frm.ShowDialog();
+            frm.Dispose();
         }
         #endregion
         #region View
@@ -776,6 +777,7 @@ namespace IxveNo
             }
             formPayoffChecks frm = new formPayoffChecks();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void menuToolsClearDatabaseInfo_Click(object sender, EventArgs e)

@@ -32,6 +32,7 @@ namespace IxveNo
 			formMailingLabels formMailingLabel = new formMailingLabels();
 
 			formMailingLabel.ShowDialog();
+			formMailingLabel.Dispose();
 		}
 
 		private void menuToolsBackupDatabase_Click(object sender, EventArgs e)

@@ -860,10 +860,12 @@ namespace IxveNo
                 // Cancel leaves the stored times untouched.
                 if (m_timeEntryForm.DialogResult != DialogResult.OK)
                 {
+                    m_timeEntryForm.Dispose();
                     m_timeEntryForm = null;
                     return;
                 }
 
+                m_timeEntryForm.Dispose();
                 m_timeEntryForm = null;
 
                 // The order matters: store the run, recompute overall winners, recompute this

@@ -664,7 +664,7 @@ namespace IxveNo
             }
 
             // Perform handles ride in a single team
-            formSignupEntry ue = new formSignupEntry(-1, null);
+            using formSignupEntry ue = new formSignupEntry(-1, null);
             ue.rideInTeam = true;
 
             if (ue.ShowDialog() != DialogResult.OK)
@@ -752,6 +752,7 @@ namespace IxveNo
 
             formReport rf = new formReport(sb.ToString(), IxveNo.formReport.REPORT_TYPE_RTF, "Time Sheet");
             rf.ShowDialog();
+            rf.Dispose();
         }
 
         private void panelWhosUp_Paint(object sender, PaintEventArgs e)
@@ -857,6 +858,7 @@ namespace IxveNo
 
             formReport rf = new formReport(sb.ToString(), IxveNo.formReport.REPORT_TYPE_RTF, "Current Payoff Summary");
             rf.ShowDialog();
+            rf.Dispose();
         }
 
         // toggle the value of 'cbSwitchShortgoOrder' then save it in the var file,

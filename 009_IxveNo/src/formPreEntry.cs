@@ -55,6 +55,7 @@ namespace IxveNo
                     cowboyId = lookupRoper.selectedCowboyIds[0];
                 }
             }
+            lookupRoper.Dispose();
 
             // The id stays -1 when the lookup is cancelled or returns no selection. Only the first
             // selected id is used.
@@ -86,8 +87,10 @@ namespace IxveNo
                 {
                     text = "Choose a header for " + cowboy.fullName;
                 }
+                lookupRoper.Dispose();
                 lookupRoper = new formLookupRoper(text, false);
             } while (lookupRoper.ShowDialog() == System.Windows.Forms.DialogResult.OK);
+            lookupRoper.Dispose();
 
             if (lookupRoper.selectedCowboyIds.Count < 1)
             {
@@ -97,7 +100,7 @@ namespace IxveNo
             for (int i = 0; i < lookupRoper.selectedCowboyIds.Count; i++)
                 re.AddPartner(lookupRoper.selectedCowboyIds[i], !isHeader, (int)((StringWithTag)this.cbRopingList.SelectedItem).tag);
 
-            FormPreEntryPayment payment = new FormPreEntryPayment(re);
+            using FormPreEntryPayment payment = new FormPreEntryPayment(re);
             if (payment.ShowDialog() != System.Windows.Forms.DialogResult.OK)
             {
                 return;
@@ -261,7 +264,7 @@ namespace IxveNo
                     re.AddPartner(rpe);
                 }
             }
-            FormPreEntryPayment payment = new FormPreEntryPayment(re);
+            using FormPreEntryPayment payment = new FormPreEntryPayment(re);
 
             if (payment.ShowDialog() != System.Windows.Forms.DialogResult.OK)
             {

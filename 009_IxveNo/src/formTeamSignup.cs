@@ -259,6 +259,7 @@ namespace IxveNo
         {
             formDrawpotSignup f = new formDrawpotSignup();
             f.ShowDialog();
+            f.Dispose();
         }
     }
 }
