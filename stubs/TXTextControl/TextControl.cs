@@ -48,6 +48,10 @@ namespace TXTextControl
         const char PageMark = '\uE000';
         // The RTF header group, which Mono's RichTextBox drops, is shown in its place (the top) as text; RTF carries its end in as this mark.
         const char HeaderMark = '\uE001';
+        // The RTF footer group, which Mono's RichTextBox drops too, is shown at the end as text; RTF carries its start in as this mark.
+        const char FooterMark = '\uE002';
+        // an RTF group's body, up to its closing brace
+        const string GroupBody = @"((?>\\[{}\\]|[^{}]|\{(?<o>)|\}(?<-o>))*(?(o)(?!)))";
         const int TwipsPerChar = 120;   // a 10-point monospaced character, for laying frames out as text
 
         string m_data = "";
@@ -59,6 +63,8 @@ namespace TXTextControl
         readonly SortedSet<int> m_pendingPages = new SortedSet<int>();
         // the header's length at the top of the shown text; printed at the top of each page
         int m_headerLength;
+        // where the footer starts in the shown text (-1: none); printed at the bottom of each page
+        int m_footerStart;
         bool m_showingFrames;
         BorderStyle m_borderStyle = BorderStyle.Fixed3D;
         EditMode m_editMode = EditMode.Edit;
@@ -132,7 +138,7 @@ namespace TXTextControl
             }
         }
 
-        /// <summary>Prints the document on the default printer: its text line by line, page by page, its header at the top of each page, and each text frame at its place on its page.</summary>
+        /// <summary>Prints the document on the default printer: its text line by line, page by page, its header at the top and its footer at the bottom of each page, and each text frame at its place on its page.</summary>
         public void Print(string documentName)
         {
             using (PrintDocument pd = CreatePrintDocument(documentName)) pd.Print();
@@ -142,7 +148,8 @@ namespace TXTextControl
         {
             List<PrintLine> lines = PrintLines();
             List<PrintLine> header = lines.Where(l => l.Header).ToList();
-            lines.RemoveAll(l => l.Header);
+            List<PrintLine> footer = lines.Where(l => l.Footer).ToList();
+            lines.RemoveAll(l => l.Header || l.Footer);
             int lastFramePage = TextFrames.Count == 0 ? 0 : TextFrames.Max(f => f.Page);
             PrintDocument pd = new PrintDocument();
             pd.DocumentName = documentName;
@@ -165,18 +172,28 @@ namespace TXTextControl
                 g.ScaleTransform(0.72f, 0.72f);
                 g.TranslateTransform(-e.PageSettings.HardMarginX, -e.PageSettings.HardMarginY);
                 Rectangle area = e.MarginBounds;
-                float y = area.Top;
+                float Height(PrintLine line)
+                {
+                    tabs.Alignment = line.Alignment == HorizontalAlignment.Center ? StringAlignment.Center : line.Alignment == HorizontalAlignment.Right ? StringAlignment.Far : StringAlignment.Near;
+                    return g.MeasureString(line.Text.Length == 0 ? " " : line.Text, line.Font, area.Width, tabs).Height;
+                }
+                float y = area.Top, bottom = area.Bottom - footer.Sum(Height);
                 int h = 0;  // the header's lines drawn on this page
                 while (next < lines.Count)
                 {
                     PrintLine line = h < header.Count ? header[h] : lines[next];
                     if (line.Text == "\f") { next++; break; }
-                    tabs.Alignment = line.Alignment == HorizontalAlignment.Center ? StringAlignment.Center : line.Alignment == HorizontalAlignment.Right ? StringAlignment.Far : StringAlignment.Near;
-                    float height = g.MeasureString(line.Text.Length == 0 ? " " : line.Text, line.Font, area.Width, tabs).Height;
-                    if (y + height > area.Bottom && y > area.Top) break;
+                    float height = Height(line);
+                    if (y + height > bottom && y > area.Top) break;
                     g.DrawString(line.Text, line.Font, Brushes.Black, new RectangleF(area.Left, y, area.Width, height), tabs);
                     y += height;
                     if (h < header.Count) h++; else next++;
+                }
+                foreach (PrintLine line in footer)
+                {
+                    float height = Height(line);
+                    g.DrawString(line.Text, line.Font, Brushes.Black, new RectangleF(area.Left, bottom, area.Width, height), tabs);
+                    bottom += height;
                 }
                 tabs.Alignment = StringAlignment.Near;
                 foreach (TextFrame frame in TextFrames.Where(f => f.Page == page))
@@ -197,9 +214,9 @@ namespace TXTextControl
             return m.Success ? (int)(int.Parse(m.Groups[1].Value) / 14.4) : fallback;
         }
 
-        class PrintLine { public string Text; public Font Font; public HorizontalAlignment Alignment; public bool Header; }
+        class PrintLine { public string Text; public Font Font; public HorizontalAlignment Alignment; public bool Header, Footer; }
 
-        /// <summary>The shown lines with their fonts and alignment, page breaks as "\f" lines, the header's marked; frames' text laid out in the view is left out.</summary>
+        /// <summary>The shown lines with their fonts and alignment, page breaks as "\f" lines, the header's and the footer's marked; frames' text laid out in the view is left out.</summary>
         List<PrintLine> PrintLines()
         {
             List<PrintLine> lines = new List<PrintLine>();
@@ -214,6 +231,7 @@ namespace TXTextControl
                 {
                     PrintLine line = new PrintLine { Text = text.Substring(start, i - start), Font = Font, Alignment = HorizontalAlignment.Left };
                     line.Header = start < m_headerLength;
+                    line.Footer = m_footerStart >= 0 && start >= m_footerStart;
                     if (line.Text.Length > 0)
                     {
                         Select(start, 1);
@@ -238,6 +256,7 @@ namespace TXTextControl
             m_frameText.Clear();
             m_pendingPages.Clear();
             m_headerLength = 0;
+            m_footerStart = -1;
             if (m_type == StringStreamType.HTMLFormat)
             {
                 base.Text = HtmlToText(m_data, m_links);
@@ -250,7 +269,12 @@ namespace TXTextControl
             }
             else if (m_data.TrimStart().StartsWith(@"{\rtf"))
             {
-                string rtf = Regex.Replace(m_data, @"\{\\header\b ?((?>\\[{}\\]|[^{}]|\{(?<o>)|\}(?<-o>))*(?(o)(?!)))\}", @"{$1}\u-8191?");
+                // The header takes in the space after it, so the body's first line starts with its own text and font.
+                string footer = null;
+                string rtf = Regex.Replace(m_data, @"\{\\footer\b ?" + GroupBody + @"\}", m => { footer = m.Groups[1].Value; return ""; });
+                rtf = Regex.Replace(rtf, @"\{\\header\b ?" + GroupBody + @"\} ?", @"{$1}\u-8191?");
+                // the mark goes after the footer's leading control words: Mono's RichTextBox takes a line's alignment only from words before its text
+                if (footer != null) rtf = rtf.Insert(rtf.LastIndexOf('}'), @"\par{" + Regex.Replace(footer, @"^(\\[a-z]+-?\d* ?)*", @"$0\u-8190?") + @"\par}");
                 base.Rtf = Regex.Replace(rtf, @"\\page(?![a-zA-Z])\s?", @"\par\u-8192?");
                 for (int i = base.Text.IndexOf(PageMark); i >= 0; i = base.Text.IndexOf(PageMark, i + 1))
                 {
@@ -261,6 +285,12 @@ namespace TXTextControl
                 if (m_headerLength >= 0)
                 {
                     Select(m_headerLength, 1);
+                    SelectedText = "";
+                }
+                m_footerStart = base.Text.IndexOf(FooterMark);
+                if (m_footerStart >= 0)
+                {
+                    Select(m_footerStart, 1);
                     SelectedText = "";
                 }
             }

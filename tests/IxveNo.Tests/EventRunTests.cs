@@ -455,23 +455,34 @@ namespace IxveNo.Tests
         }
 
         [Fact]
-        public void EventReportTitlesShowInThePreviewAndAtTheTopOfEachPrintedPage()
+        public void EventReportTitlesAndLegendsShowInThePreviewAndOnEachPrintedPage()
         {
             // enough teams for two printed pages
             List<int> ids = NewRoping("Titled", EventInfo.TYPE_NUMBER, 80, Pays6040);
             program.OnUi(() => ids.ForEach(id => Time(id, 0, 5 + ids.IndexOf(id) / 10.0)));
-            program.OnUi(() => Tree().ActiveNode = Tree().Nodes.Cast<UltraTreeNode>().Single(n => n.Key == "teamranking"));
-            // the printed PDFs through DeviceJobTests' printer helpers
-            var before = (HashSet<string>)program.Call(typeof(DeviceJobTests), "Pdfs");
-            using (program.AnswerInput("1"))
-                program.Click("btnPrintReport_Click");
+            string[] pages = PrintReport("teamranking");
             Assert.Contains("Titled series Titled event\nTeam Ranking By Times", program.OnUi(() => Preview().Text));
-            string pdf = ((List<string>)program.Call(typeof(DeviceJobTests), "NewPdfs", before, 1)).Single();
-            string[] pages = ((string)program.Call(typeof(DeviceJobTests), "PdfText", pdf)).Split('\f').Where(t => t.Trim().Length > 0).ToArray();
             Assert.True(pages.Length > 1);
             Assert.All(pages, t => Assert.Matches(@"Titled series Titled event\s+Team Ranking By Times", t));
             // every team's row, none lost at a page's foot
             Assert.Equal(80, pages.SelectMany(t => t.Split('\n')).Count(l => l.Length > 0 && char.IsDigit(l[0])));
+
+            // the Time Sheet's legend, its RTF footer: at the end of the preview and at the foot of each printed page
+            pages = PrintReport("timesheet");
+            Assert.EndsWith("* marks times with penalties, []=free run", program.OnUi(() => Preview().Text).TrimEnd());
+            Assert.All(pages, t => Assert.EndsWith("* marks times with penalties, []=free run", t.TrimEnd()));
+        }
+
+        /// <summary>Prints the event report with the key; gives the text of the printed PDF's pages.</summary>
+        private string[] PrintReport(string key)
+        {
+            program.OnUi(() => Tree().ActiveNode = Tree().Nodes.Cast<UltraTreeNode>().Single(n => n.Key == key));
+            // the printed PDFs through DeviceJobTests' printer helpers
+            var before = (HashSet<string>)program.Call(typeof(DeviceJobTests), "Pdfs");
+            using (program.AnswerInput("1"))
+                program.Click("btnPrintReport_Click");
+            string pdf = ((List<string>)program.Call(typeof(DeviceJobTests), "NewPdfs", before, 1)).Single();
+            return ((string)program.Call(typeof(DeviceJobTests), "PdfText", pdf)).Split('\f').Where(t => t.Trim().Length > 0).ToArray();
         }
 
         // ------------------------------------------------------------------ tools
