@@ -150,6 +150,8 @@ namespace TXTextControl
             List<PrintLine> header = lines.Where(l => l.Header).ToList();
             List<PrintLine> footer = lines.Where(l => l.Footer).ToList();
             lines.RemoveAll(l => l.Header || l.Footer);
+            // the body's blank lines before the footer start no page of their own
+            while (footer.Count > 0 && lines.Count > 0 && lines[lines.Count - 1].Text.Length == 0) lines.RemoveAt(lines.Count - 1);
             int lastFramePage = TextFrames.Count == 0 ? 0 : TextFrames.Max(f => f.Page);
             PrintDocument pd = new PrintDocument();
             pd.DocumentName = documentName;

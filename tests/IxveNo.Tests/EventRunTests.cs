@@ -467,10 +467,19 @@ namespace IxveNo.Tests
             // every team's row, none lost at a page's foot
             Assert.Equal(80, pages.SelectMany(t => t.Split('\n')).Count(l => l.Length > 0 && char.IsDigit(l[0])));
 
-            // the Time Sheet's legend, its RTF footer: at the end of the preview and at the foot of each printed page
-            pages = PrintReport("timesheet");
+            // the Time Sheet's legend, its RTF footer: at the end of the preview and at the foot of each
+            // printed page, one team a page (the last team's page break makes no page of its own)
+            try
+            {
+                AppInfo.globalSettings.timeSheetTeamsPerPage = 1;
+                pages = PrintReport("timesheet");
+            }
+            finally
+            {
+                AppInfo.globalSettings.timeSheetTeamsPerPage = 0;
+            }
             Assert.EndsWith("* marks times with penalties, []=free run", program.OnUi(() => Preview().Text).TrimEnd());
-            Assert.All(pages, t => Assert.EndsWith("* marks times with penalties, []=free run", t.TrimEnd()));
+            Assert.All(pages, t => Assert.Matches(@"\n +\d+ +Titled\d+ Header[^$]*\* marks times with penalties, \[\]=free run\s*$", t));
         }
 
         /// <summary>Prints the event report with the key; gives the text of the printed PDF's pages.</summary>
