@@ -127,7 +127,7 @@ namespace ApplicationSecurityLibrary
         public static void SetSecureFileSetting(string secureFilePath, string settingName, object settingValue)
         {
             string directory = Path.GetDirectoryName(secureFilePath);
-            if (!Directory.Exists(directory))
+            if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory))
             {
                 Directory.CreateDirectory(directory);
             }
