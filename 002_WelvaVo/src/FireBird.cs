@@ -11,8 +11,8 @@ namespace WelvaVo
 	public class FireBird
 	{
 		/// <summary>
-		/// When dataFolder is not configured, the path built here is the entry assembly's file
-		/// path, not its folder. The database filename is then joined onto that path.
+		/// When dataFolder is not configured, the path built here is the entry assembly's
+		/// folder. The database filename is then joined onto that path.
 		/// </summary>
 		static public string mainConnectionString
 		{
@@ -23,7 +23,7 @@ namespace WelvaVo
 				
 				if (string.IsNullOrEmpty(dataFolder))
                 {
-                    dataFolder = System.IO.Path.GetFullPath(Assembly.GetEntryAssembly().Location);
+                    dataFolder = System.IO.Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
                 }
 
                 string conn = String.Format("User=sysdba;Password=masterkey;Database=127.0.0.1/3050:{0};Dialect=3;", System.IO.Path.Combine(dataFolder, currentDB));
