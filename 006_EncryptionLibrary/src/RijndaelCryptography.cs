@@ -41,6 +41,7 @@ namespace EncryptionLibrary
             catch (CryptographicException e)
             {
                 Console.WriteLine("A Cryptographic error occurred: {0}", e.Message);
+                throw;
             }
             catch (UnauthorizedAccessException e)
             {
