@@ -63,6 +63,10 @@ namespace PacketManagement
         //Decrypt and decode the packet
         ExtractWithSize(DecryptBuffer(ExtractSymmetricKey(symmetricKey).CreateDecryptor(), packetData), concatenatedSize, out signature, out saltedSignedPacket);
 
+        //Verify the hash of the packet
+        if (!SimpleHash.ComputeHash(saltedSignedPacket, "SHA512").SequenceEqual(signature))
+            throw new CryptographicException("Packet hash does not match its content.");
+
         //Strip the salt from the packet.
         byte[] rawPacket = new byte[saltedSignedPacket.Length - saltLength];
         Array.Copy(saltedSignedPacket, saltLength, rawPacket, 0, rawPacket.Length);
