@@ -31,6 +31,7 @@ namespace IxveNo.classes
         static private int m_versionLiveDataTeamList = 0;
 
         static public int edgeDownloadPercent = 0;
+        private static bool m_edgeDownloadFailed = false;
 
         public static bool wantToExit
         {
@@ -346,6 +347,7 @@ namespace IxveNo.classes
         public static void DownloadEdgeFile(string url, string dest)
         {
             edgeDownloadPercent = 0;
+            m_edgeDownloadFailed = false;
             System.Uri uri = new Uri(url);
             using (WebClient c = new WebClient())
             {
@@ -370,6 +372,11 @@ namespace IxveNo.classes
         {
             lock (args.UserState)
             {
+                if (args.Error != null || args.Cancelled)
+                {
+                    m_edgeDownloadFailed = true;
+                    if (args.Error != null) Shared.StatLog("Edge file download failed: " + args.Error.Message);
+                }
                 Monitor.Pulse(args.UserState);
                 edgeDownloadPercent = 0;
             }
@@ -402,7 +409,7 @@ namespace IxveNo.classes
                     Shared.StatLog("Downloading Edge file");
                     DownloadEdgeFile("http://"+Shared.myRopingBaseUrl+"/edge/LatestFile", System.IO.Path.Combine(AppInfo.dataFolder, "edge$$.upd"));
                     
-                    if (m_wantToExit) return;
+                    if (m_wantToExit || m_edgeDownloadFailed) return;
                     if (System.IO.File.Exists(System.IO.Path.Combine(AppInfo.dataFolder, "edge$$.mem")))
                     {
                         System.IO.File.Delete(System.IO.Path.Combine(AppInfo.dataFolder, "edge$$.mem"));
@@ -491,7 +498,7 @@ namespace IxveNo.classes
             int ivs = Shared.versionStamp;
             if (ivs > m_versionRuns)
             {
-                Dictionary<int,int> tempRounds = new Dictionary<int,int>();
+                List<KeyValuePair<int,int>> tempRounds = new List<KeyValuePair<int,int>>();
                 lock (lockObj)
                 {
                     DbDataReader r = Shared.SQLReader("select teamid,round from rounds where ropingid=" + AppInfo.roping.id + " and versionid>" + m_versionRuns + " and sessionid<>" + AppInfo.sessionId);
@@ -500,7 +507,7 @@ namespace IxveNo.classes
                     {
                         try
                         {
-                            tempRounds.Add(r.GetInt32(0), r.GetInt32(1));
+                            tempRounds.Add(new KeyValuePair<int,int>(r.GetInt32(0), r.GetInt32(1)));
                         }
                         catch
                         {
