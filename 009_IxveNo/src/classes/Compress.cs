@@ -65,7 +65,8 @@ namespace IxveNo.classes
         {
             // Any failure before the cleanup returns false. The Delete and Move steps swallow
             // their own errors, so the final File.Exists check decides success. An old
-            // outputFilename that could not be replaced still counts as true.
+            // outputFilename that could not be replaced counts as false.
+            bool replaceFailed = false;
             try
             {
                 //
@@ -74,7 +75,7 @@ namespace IxveNo.classes
                 //  it to the final target.
                 //
 
-                string guidStr = new Guid().ToString("N");
+                string guidStr = Guid.NewGuid().ToString("N");
 
                 string outFolder = Path.Combine(Path.GetDirectoryName(outputFilename), guidStr);
 
@@ -98,7 +99,7 @@ namespace IxveNo.classes
                     {
                         File.Move(expandedFilename, outputFilename);
                     }
-                    catch { }
+                    catch { replaceFailed = true; }
                 }
 
                 try
@@ -122,7 +123,7 @@ namespace IxveNo.classes
                 return false;
             }
 
-            return File.Exists(outputFilename);
+            return !replaceFailed && File.Exists(outputFilename);
         }
 
         //
@@ -196,7 +197,7 @@ namespace IxveNo.classes
         
 
         /// <summary>
-        /// Inflates in 4096-byte blocks until Read returns 0, and decodes each block separately.
+        /// Inflates in 4096-byte blocks until Read returns 0, and decodes the blocks with one decoder.
         /// Returns null on any error, including corrupt input.
         /// </summary>
         public static string DecompressData(byte[] bytInput)
@@ -206,6 +207,8 @@ namespace IxveNo.classes
             byte[] bytTemp = new byte[4096];  // Any temp size, except it fails(!) if the 
                                               // same size or larger than the input bytes.
             Stream sInput = new InflaterInputStream(new MemoryStream(bytInput));
+            Decoder utf8Decoder = Encoding.UTF8.GetDecoder();
+            char[] chrTemp = new char[Encoding.UTF8.GetMaxCharCount(bytTemp.Length)];
             try
             {
                 while (true)
@@ -216,7 +219,8 @@ namespace IxveNo.classes
                     {
                         iSzData += iSz;
                         // Uses global headers UTF8Encoding (.NET 1.1.4322)
-                        strOutput += UTF8Encoding.UTF8.GetString(bytTemp, 0, iSz);
+                        int iChars = utf8Decoder.GetChars(bytTemp, 0, iSz, chrTemp, 0);
+                        strOutput += new string(chrTemp, 0, iChars);
                     }
                     else
                         // exits the while loop
