@@ -1149,10 +1149,10 @@ namespace IxveNo.classes
                 sb.AppendFormat("{0},", id);
                 sb.AppendFormat("{0},", Shared.SQ(firstName));
                 sb.AppendFormat("{0},", Shared.SQ(lastName));
-                // Ratings are formatted with the current culture. On a machine using a decimal
-                // comma, 2.5 is written as "2,5" and the SQL text changes.
-                sb.AppendFormat("{0},", headerRating);
-                sb.AppendFormat("{0},", heelerRating);
+                // Ratings are formatted with the invariant culture, so 2.5 is always written as
+                // "2.5" whatever the machine's decimal separator.
+                sb.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0},", headerRating);
+                sb.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0},", heelerRating);
                 sb.AppendFormat("{0},", Shared.SQ(assocId));
                 sb.AppendFormat("{0},", Shared.SQ(state));
                 sb.AppendFormat("{0},", Shared.SQ(city));
@@ -1167,8 +1167,8 @@ namespace IxveNo.classes
                 sb.AppendFormat("status={0},", status);
                 sb.AppendFormat("firstname={0},", Shared.SQ(firstName));
                 sb.AppendFormat("lastname={0},", Shared.SQ(lastName));
-                sb.AppendFormat("headerrating={0},", headerRating);
-                sb.AppendFormat("heelerrating={0},", heelerRating);
+                sb.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "headerrating={0},", headerRating);
+                sb.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "heelerrating={0},", heelerRating);
                 sb.AppendFormat("associd={0},", Shared.SQ(assocId));
                 sb.AppendFormat("state={0},", Shared.SQ(state));
                 sb.AppendFormat("city={0},", Shared.SQ(city));
