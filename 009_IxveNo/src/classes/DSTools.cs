@@ -136,8 +136,8 @@ namespace IxveNo.classes
         }
 
         /// <summary>
-        /// Inflates and decodes as UTF-8. Returns null on failure. Decoding each read separately
-        /// can split a multi-byte character across two buffers.
+        /// Inflates and decodes as UTF-8. Returns null on failure. A decoder carries a multi-byte
+        /// character split across two buffers over to the next read.
         /// </summary>
         public static String Decompress(byte[] bytInput)
         {
@@ -145,6 +145,8 @@ namespace IxveNo.classes
             const int BUFFER = 409600;
 
             byte[] bytOutput = new byte[BUFFER];
+            Decoder decoder = System.Text.Encoding.UTF8.GetDecoder();
+            char[] chrOutput = new char[System.Text.Encoding.UTF8.GetMaxCharCount(BUFFER)];
 
             StringBuilder st = new StringBuilder(1024000);
 
@@ -163,7 +165,8 @@ namespace IxveNo.classes
 
                     strLength += read;
 
-                    st.Append(System.Text.Encoding.UTF8.GetString(bytOutput, 0, read));
+                    int chars = decoder.GetChars(bytOutput, 0, read, chrOutput, 0);
+                    st.Append(chrOutput, 0, chars);
 
 
                 }
