@@ -162,14 +162,15 @@ namespace IxveNo.classes
             {
                 // For example document 250 with 100 per chunk is chunk 2, offset 50.
                 long chunkNum = docNum / documentsPerChunk;
-                DataStoreChunk dsc = cache.GetChunk(uniqueKeyForDataCache, chunkNum);
+                DataStoreChunk dsc = cache == null ? null : cache.GetChunk(uniqueKeyForDataCache, chunkNum);
                 if (dsc == null)
                 {
                         // Loading is not locked against another reader; two readers missing at
                         // once both load, and the second AddChunk hits the duplicate key and is
                         // dropped.
                         dsc = LoadChunk(m_header.readChunks[chunkNum]);
-                        cache.AddChunk(uniqueKeyForDataCache, chunkNum, dsc);
+                        if (cache != null)
+                            cache.AddChunk(uniqueKeyForDataCache, chunkNum, dsc);
                 }
 
                 int docOffsetInChunk = (int)(docNum - (chunkNum * documentsPerChunk));
