@@ -109,9 +109,9 @@ namespace IxveNo.classes
             {
                 byte[] encodingBytes = dsFile.ReadBytes(10);
 
-                // Trim removes spaces only; zero padding bytes left by SaveHeader stay in the
-                // name.
-                m_encoding = Encoding.Default.GetString(encodingBytes).Trim();
+                // Zero padding bytes left by SaveHeader and surrounding spaces are removed from
+                // the name.
+                m_encoding = Encoding.Default.GetString(encodingBytes).TrimEnd('\0').Trim();
                 m_averageDocLen = dsFile.ReadInt();
                 m_minDocLen = dsFile.ReadInt();
                 m_maxDocLen = dsFile.ReadInt();
