@@ -688,8 +688,7 @@ namespace IxveNo.classes
             // The top holesPaid average teams are removed from each list. Their places move up and
             // empty Winners go to the end. holesPaid must not exceed MAX_PAYOFF or the list size.
             WinnerList wl;
-            // The payouts counter is shared across rotations, so removals in one rotation shorten
-            // the scan in the next.
+            // The payouts counter is reset for each rotation, because removals shorten the scan.
             int payouts = 49;
             int narrowThese = var.holesPaid;
             int i, j, r;
@@ -704,6 +703,7 @@ namespace IxveNo.classes
             for (r = 0; r < lastRotation; r++)
             {
                 wl = winners.GetWinnersFastestTwo(r, lastRotation);
+                payouts = 49;
 
                 for (i = 0; i < payouts; i++)    //only payouts, because the new cattle will be copied up
                 {
@@ -745,6 +745,7 @@ namespace IxveNo.classes
             for (r = 0; r < lastRotation; r++)
             {
                 wl = winners.GetWinners(round, r);
+                payouts = 49;
 
                 for (i = 0; i < payouts; i++)    //only payouts, because the new cattle will be copied up
                 {
@@ -811,6 +812,8 @@ namespace IxveNo.classes
                                 c++;
                             }//found a fast time
                         }//every round in incentive
+                        if (c == 0)
+                            continue;
 
                         
                         if (var.aveHandicap.useHandicap)
