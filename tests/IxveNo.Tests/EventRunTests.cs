@@ -400,6 +400,20 @@ namespace IxveNo.Tests
             });
             // $100 entries x 3 teams x 2 = $600; 60% and 40% of it to the two teams, halved per roper
             Assert.Equal("$180.00 Yes,$180.00 No,$120.00 No,$120.00 No", marks);
+
+            // half the $600 to a round paying two holes, with one team timed: each roper's check
+            // holds 60% of both halves, halved, and the empty hole pays no check
+            ids = NewRoping("Holes", EventInfo.TYPE_NUMBER, 3, v =>
+            {
+                Pays6040(v);
+                v.payRoundHoles = true;
+                var hole = new RoundPayoff { hmHoles = 2, roundPercent = 50 };
+                hole.payoffPercent[0] = 60;
+                hole.payoffPercent[1] = 40;
+                v.rp.Insert(0, hole);
+            });
+            program.OnUi(() => Time(ids[0], 0, 9));
+            Assert.Equal("$180.00,$180.00", CheckAmounts());
         }
 
         [Fact]

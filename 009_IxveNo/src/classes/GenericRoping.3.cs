@@ -718,6 +718,7 @@ namespace IxveNo.classes
                     
                         if (winSummary != null) {
                             for (j = 0; j < Math.Max(@var.overall.hmHoles, w.winnerCountIncludingTies); j++) {
+                                if (w.winners[j].id == -1) continue;
                                 t = GetTeam (w.winners[j].id); 
                                 if (!winSummary.TryGetValue (t.headerId, out pChk)) {
                                     pChk = new PayoffCheck();
@@ -764,6 +765,7 @@ namespace IxveNo.classes
                         }
                         if (winSummary != null) {
                             for (j = 0; j < Math.Max(@var.fastestTwo.hmHoles, w.winnerCountIncludingTies); j++) {
+                                if (w.winners[j].id == -1) continue;
                                 t = GetTeam (w.winners[j].id); 
                                 if (!winSummary.TryGetValue (t.headerId, out pChk)) {
                                     pChk = new PayoffCheck();
@@ -806,6 +808,7 @@ namespace IxveNo.classes
                     
                     if (winSummary != null) {
                         for (i = 0; i < Math.Max(@var.incentive.hmHoles, w.winnerCountIncludingTies); i++) {
+                            if (w.winners[i].id == -1) continue;
                             t = GetTeam (w.winners[i].id); 
                             if (!winSummary.TryGetValue (t.headerId, out pChk)) {
                                 pChk = new PayoffCheck();
@@ -851,6 +854,7 @@ namespace IxveNo.classes
                                 }
                                 if (winSummary != null) {
                                     for (k = 0; k < Math.Max(@var.rp[i].hmHoles, w.winnerCountIncludingTies); k++) {
+                                        if (w.winners[k].id == -1) continue;
                                         t = GetTeam (w.winners[k].id); 
                                         if (!winSummary.TryGetValue (t.headerId, out pChk)) {
                                             pChk = new PayoffCheck();
