@@ -65,9 +65,9 @@ namespace IxveNo.classes
 						// When overall holes are not paid per rotation, only rotation zero is
 						// paid, which gives a single overall payout.
 						if (!r.var.payOverallInRotations && k > 0) break;							// quit after first rotation asking for holes only
-						// The rotation bound passed here is this object's lastRotation, not the
-						// loaded roping's r.lastRotation that limits the loop.
-						w = r.winners.GetWinnersOverall(k,lastRotation);							// get the rotation
+						// The rotation bound passed here is the loaded roping's r.lastRotation,
+						// which also limits the loop.
+						w = r.winners.GetWinnersOverall(k,r.lastRotation);							// get the rotation
 						for( i=0;i<r.var.overall.hmHoles;i++)										// for each hole paid
 						{
 							if( w.winners[i].id != -1)												// if a team won
@@ -84,7 +84,7 @@ namespace IxveNo.classes
 				{
 					for( int k=0; k<r.lastRotation; k++)
 					{										// for each rotation
-						w = r.winners.GetWinnersFastestTwo(k,lastRotation);							// get the rotation
+						w = r.winners.GetWinnersFastestTwo(k,r.lastRotation);							// get the rotation
 						for( i=0;i<r.var.fastestTwo.hmHoles;i++)									// for each hole paid
 						{
 							if( w.winners[i].id != -1)												// if a team won
