@@ -141,7 +141,7 @@ namespace IxveNo.classes
                         }
 
                         subOutput.AppendFormat("<team headerid=\"{0}\" heelerid=\"{1}\" rotation=\"{2}\" desc=\"{3}\" ",
-                            r.GetInt32(r.GetOrdinal("header")), r.GetInt32(r.GetOrdinal("heeler")), r.GetInt32(r.GetOrdinal("rotation")), r.GetString(r.GetOrdinal("teamdesc")));
+                            r.GetInt32(r.GetOrdinal("header")), r.GetInt32(r.GetOrdinal("heeler")), r.GetInt32(r.GetOrdinal("rotation")), Shared.XMLEncode(r.GetString(r.GetOrdinal("teamdesc"))));
                         subOutput.AppendFormat("id=\"{0}\" order=\"{1}\" status=\"{2}\" headerrating=\"{3}\" heelerrating=\"{4}\" avehc=\"{5}\" roundhc=\"{6}\">",
                             r.GetInt32(r.GetOrdinal("teamid")), r.GetInt32(r.GetOrdinal("teamorder")), r.GetInt32(r.GetOrdinal("status")),
                             Shared.TRS(r.GetDouble(r.GetOrdinal("headerrating"))), Shared.TRS(r.GetDouble(r.GetOrdinal("heelerrating"))), teamHandicap.ToString("0.00"), avgTeamHandicap.ToString("0.00"));
