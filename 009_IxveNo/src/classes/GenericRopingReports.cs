@@ -578,6 +578,7 @@ namespace IxveNo.classes
             Dictionary<int, int> roperMaxRotation = new Dictionary<int, int>();
             List<int> idList = new List<int>();
             idList.Add(id);
+            roperMaxRotation.Add(id, GetRopingMaxRotation(id));
 
             AppInfo.ropingSeries.LoadRoperTeams(idList, -1);
             cowboyList = new List<Cowboy>(AppInfo.ropingSeries.ropers.Count);
