@@ -66,7 +66,7 @@ namespace IxveNo.classes
         /// ex: 5.19 becomes 5.2
         public static bool RatingIsPlus(double ratingValue)
         {
-            if (((int)(Math.Round(ratingValue, 2) * 100d)).ToString().EndsWith("9")) // Rounded to two decimals so that X.089 displays as X.09 and counts as a plus rating
+            if (((int)Math.Round(Math.Round(ratingValue, 2) * 100d)).ToString().EndsWith("9")) // Rounded to two decimals so that X.089 displays as X.09 and counts as a plus rating
                 return true;
             else
                 return false;
