@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Data;
+using System.Globalization;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace IxveNo.classes
@@ -425,9 +426,9 @@ namespace IxveNo.classes
                 sbSQL.AppendFormat(@"{0},{1},{2},", this.ropingId, this.id, Shared.SQ(this.desc));
                 sbSQL.AppendFormat(@"{0},{1},{2},", this.status, this.arranged, this.rotation);
                 sbSQL.AppendFormat(@"{0},{1},{2},", this.order, this.headerId, this.heelerId);
-                sbSQL.AppendFormat(@"{0},{1},{2},", this.headerRating, this.heelerRating, this.sequence);
-                sbSQL.AppendFormat(@"{0},{1},{2},",this.headerCashRound == true ? 1 : 0,this.heelerCashRound == true ? 1:0, this.headerPaid);
-                sbSQL.AppendFormat(@"{0},{1}",this.heelerPaid, AppInfo.sessionId);
+                sbSQL.AppendFormat(CultureInfo.InvariantCulture, @"{0},{1},{2},", this.headerRating, this.heelerRating, this.sequence);
+                sbSQL.AppendFormat(CultureInfo.InvariantCulture, @"{0},{1},{2},",this.headerCashRound == true ? 1 : 0,this.heelerCashRound == true ? 1:0, this.headerPaid);
+                sbSQL.AppendFormat(CultureInfo.InvariantCulture, @"{0},{1}",this.heelerPaid, AppInfo.sessionId);
                 sbSQL.Append(")");
             }
             else
@@ -440,13 +441,13 @@ namespace IxveNo.classes
                 sbSQL.AppendFormat(@"teamorder={0},", this.order);
                 sbSQL.AppendFormat(@"header={0},", this.headerId);
                 sbSQL.AppendFormat(@"heeler={0},", this.heelerId);
-                sbSQL.AppendFormat(@"headerrating={0},", this.headerRating);
-                sbSQL.AppendFormat(@"heelerrating={0},", this.heelerRating);
+                sbSQL.AppendFormat(CultureInfo.InvariantCulture, @"headerrating={0},", this.headerRating);
+                sbSQL.AppendFormat(CultureInfo.InvariantCulture, @"heelerrating={0},", this.heelerRating);
                 sbSQL.AppendFormat(@"sequencenum={0},", this.sequence);
                 sbSQL.AppendFormat(@"headercashround={0},", this.headerCashRound == true ? 1 : 0);
                 sbSQL.AppendFormat(@"heelercashround={0},", this.heelerCashRound == true ? 1 : 0);
-                sbSQL.AppendFormat(@"headerpaid={0},", this.headerPaid);
-                sbSQL.AppendFormat(@"heelerpaid={0},", this.heelerPaid);
+                sbSQL.AppendFormat(CultureInfo.InvariantCulture, @"headerpaid={0},", this.headerPaid);
+                sbSQL.AppendFormat(CultureInfo.InvariantCulture, @"heelerpaid={0},", this.heelerPaid);
                 sbSQL.AppendFormat(@"sessionid={0}", AppInfo.sessionId);
                 sbSQL.AppendFormat(@" where ropingid={0} and teamid={1}",this.ropingId, this.id);
             }
