@@ -352,7 +352,10 @@ namespace IxveNo.classes
 
                         Trace.WriteLine("Updating database from version 2 to version 3");
 
-                        SQLUpdate("ALTER TABLE ROUNDS ADD VIDEORUNID INTEGER DEFAULT 0 NOT NULL");
+                        if (!SQLUpdate("ALTER TABLE ROUNDS ADD VIDEORUNID INTEGER DEFAULT 0 NOT NULL"))
+                        {
+                            break;
+                        }
                         Setting.SaveSetting(0, "Database Version", 3);
 
                         Trace.WriteLine("Update Complete");
@@ -1389,7 +1392,7 @@ namespace IxveNo.classes
 
         public static string GetHttpPage(string sURL, int timeoutInMS)
         {
-            System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Ssl3 | System.Net.SecurityProtocolType.Tls;
+            System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls | System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
             string res = "";
 
             try
@@ -1412,7 +1415,7 @@ namespace IxveNo.classes
         {
             error = string.Empty;
 
-            System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Ssl3 | System.Net.SecurityProtocolType.Tls;
+            System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls | System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
 
             string res = "";
 
@@ -1435,7 +1438,7 @@ namespace IxveNo.classes
 
         public static string PostHttpPage(string sUrl, string queryLine, int timeoutInMS)
         {
-            System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Ssl3 | System.Net.SecurityProtocolType.Tls;
+            System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls | System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
 
             string res = "";
 
@@ -1470,7 +1473,7 @@ namespace IxveNo.classes
 
         public static String PostHttpPageWithError(string sUrl, string queryLine, int timeoutInMS, out String error)
         {
-            System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Ssl3 | System.Net.SecurityProtocolType.Tls;
+            System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls | System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
 
             string res = "";
             error = "";
