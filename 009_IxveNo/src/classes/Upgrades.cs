@@ -126,6 +126,7 @@ namespace IxveNo.classes
                     catch
                     {
                     }
+                    return;
                 }
                 finally
                 {
