@@ -55,6 +55,12 @@ namespace IxveNo
                 if (dr != DialogResult.Yes) {
                     return;
                 }
+            } else if (cbClearTestCowboys.Checked) {
+                DialogResult dr = MessageBox.Show("Are you sure you want to clear all your test generated cowboys?",
+                 "Clear the test generated cowboys", MessageBoxButtons.YesNo, MessageBoxIcon.Stop);
+                if (dr != DialogResult.Yes) {
+                    return;
+                }
             } else {
                 IxveNo.classes.Shared.ShowMessage("You can't just clear the cowboys without also clearing the roping data.");
                 return;

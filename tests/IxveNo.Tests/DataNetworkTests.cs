@@ -153,10 +153,11 @@ namespace IxveNo.Tests
                 AddCowboy(db, "Generated", 1);
                 program.OnUi(() => new RopingSeries { title = "Clear Series" }.Save());
 
-                // Generated cowboys alone: refused, nothing deleted.
+                // Generated cowboys alone: asked, then only they are deleted.
                 clear(false, false, true);
-                Assert.Contains(program.Messages, m => m.StartsWith("You can't just clear the cowboys"));
-                Assert.Equal(2, cowboys());
+                Assert.Contains(program.Messages, m => m.Contains("test generated cowboys"));
+                Assert.Equal(1, cowboys());
+                AddCowboy(db, "Generated", 1);
 
                 // Answering No deletes nothing.
                 program.Answers.Insert(0, new System.Collections.Generic.KeyValuePair<string, DialogResult>("roping series data", DialogResult.No));
