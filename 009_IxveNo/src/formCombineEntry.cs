@@ -80,7 +80,7 @@ namespace IxveNo
                     // to look up the team.
                     rowValues[0] = fbReader.GetInt32(fbReader.GetOrdinal("teamid"));
                     rowValues[1] = fbReader.GetString(fbReader.GetOrdinal("teamdesc"));
-                    rowValues[2] = fbReader.GetString(fbReader.GetOrdinal("headername"));
+                    rowValues[2] = fbReader.IsDBNull(fbReader.GetOrdinal("headername")) ? "" : fbReader.GetString(fbReader.GetOrdinal("headername"));
                     if (RopingTeam.StatusIs(status, RopingTeam.STAT_HEADER_IN_COMBINE))
                     {
                         rowValues[3] = "Yes";
@@ -90,7 +90,7 @@ namespace IxveNo
                     {
                         rowValues[3] = "No";
                     }
-                    rowValues[4] = fbReader.GetString(fbReader.GetOrdinal("heelername"));
+                    rowValues[4] = fbReader.IsDBNull(fbReader.GetOrdinal("heelername")) ? "" : fbReader.GetString(fbReader.GetOrdinal("heelername"));
                     if (RopingTeam.StatusIs(status, RopingTeam.STAT_HEELER_IN_COMBINE))
                     {
                         rowValues[5] = "Yes";
@@ -103,7 +103,10 @@ namespace IxveNo
                     udsTeams.Rows.Add(false, rowValues);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Combine Entry", MessageBoxButtons.OK);
+            }
             finally
             {
                 if (fbReader != null)
