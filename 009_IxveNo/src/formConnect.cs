@@ -14,6 +14,10 @@ namespace IxveNo
         /// this flag on each pass to stop polling.
         /// </summary>
         bool m_closing;
+        /// <summary>
+        /// True while the connect loop is running, so a second click during polling is ignored.
+        /// </summary>
+        bool m_connecting;
         private System.ComponentModel.IContainer components;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor edRemotePath;
         private Infragistics.Win.Misc.UltraLabel ultraLabel2;
@@ -37,8 +41,10 @@ namespace IxveNo
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
+            if (m_connecting) return;
             if (!VerifyFields()) return;
 
+            m_connecting = true;
             try
             {
                 // Held true for the whole attempt. The finally block clears it on every exit,
@@ -117,6 +123,7 @@ namespace IxveNo
                 labStatus.Text = "Waiting for you to click the connect button.";
             } finally {
                 db.databaseServiceIsDown = false;
+                m_connecting = false;
             }
         }
 
