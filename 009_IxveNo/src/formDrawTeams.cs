@@ -190,14 +190,16 @@ namespace IxveNo
         //need to randomly nock out some cowboys
         private void RemoveHeaderHeeler()
         {
-            // Withdraws entries from the long side until the counts match. Only a roper with more
-            // than one entry on that side loses one per pass over the shuffled list, so a single
-            // entry is never withdrawn here.
+            // Withdraws entries from the long side until the counts match. A roper with more
+            // than one entry on that side loses one per pass over the shuffled list. A single
+            // entry is withdrawn only after a full pass finds no roper with more than one.
             int i, index;
             classes.Roper r;
             int nHeaderCount, nHeelerCount;
             string fnstr ;
             bool isheader = false ;
+            int minKeep = 1;
+            bool removedThisPass = false;
             System.Random rand = new System.Random(Environment.TickCount);
             List <int> masterList = new List<int> ();
             List <int> removeMeList = new List<int> ();
@@ -260,17 +262,18 @@ namespace IxveNo
                     {
                         r = computerRoperList[index - 1000000000];
                     }
-                    if (r.headerCount > 1)
+                    if (r.headerCount > minKeep)
                     {
                         r.headerCount--;
                         nHeaderCount--;
                         // masterList is reused to record each withdrawal for the report. A roper
                         // withdrawn twice appears twice.
                         masterList.Add(index);
+                        removedThisPass = true;
                     }
 
                     //This gets i to cycle until we need to stop...
-                    if (++i > (removeMeList.Count - 1)) { i = 0; }
+                    if (++i > (removeMeList.Count - 1)) { i = 0; if (!removedThisPass) { minKeep = 0; } removedThisPass = false; }
                 }
             }
             else //Too many heelers
@@ -288,15 +291,16 @@ namespace IxveNo
                     {
                         r = computerRoperList[index - 1000000000];
                     }
-                    if (r.heelerCount > 1)
+                    if (r.heelerCount > minKeep)
                     {
                         r.heelerCount--;
                         nHeelerCount--;
                         masterList.Add(index);
+                        removedThisPass = true;
                     }
 
                     //This gets i to cycle until we need to stop...
-                    if (++i > (removeMeList.Count - 1)) { i = 0; }
+                    if (++i > (removeMeList.Count - 1)) { i = 0; if (!removedThisPass) { minKeep = 0; } removedThisPass = false; }
                 }
             }
 

@@ -82,6 +82,14 @@ namespace IxveNo.Tests
             finally { program.Answers.RemoveRange(0, 2); }
             Assert.Equal(0, Count("select count(*) from teams where ropingid=" + AppInfo.roping.id + " and bin_and(status," + (RopingTeam.STAT_HEADER_FREE_RUN | RopingTeam.STAT_HEELER_FREE_RUN) + ")<>0"));
 
+            // The legacy draw withdraws a header entered once when no header is entered twice.
+            NewDrawpot("Legacy", EventInfo.TYPE_DRAWPOT, 3, 2);
+            AppInfo.globalSettings.useLegacyDrawSystem = true;
+            program.Answers.Insert(0, Rule("randomly fill the gaps", DialogResult.No));
+            program.Answers.Insert(0, Rule("Do you want a report of cowboys", DialogResult.No));
+            try { Assert.Equal(2, Draw()); }
+            finally { program.Answers.RemoveRange(0, 2); AppInfo.globalSettings.useLegacyDrawSystem = false; }
+
             // No to both: the form closes and tells where to correct it; nothing is drawn.
             NewDrawpot("Refuse", EventInfo.TYPE_DRAWPOT, 3, 2);
             program.Answers.Insert(0, Rule("randomly fill the gaps", DialogResult.No));
