@@ -45,10 +45,10 @@ namespace IxveNo
 
             ropingVar.progressiveAfter = classes.Shared.Nzn(edControlsProgressiveAfter.Text, ropingVar.progressiveAfter);
             ropingVar.cnDrawsFromPick = classes.Shared.Nzn(edControlsDrawsPerPick.Text, ropingVar.cnDrawsFromPick);
-            // The fallback passed in is the stored signed value, not its magnitude. If the text
-            // does not parse, a stored -20 comes back as -20 and is then negated by the current
-            // checkbox, so the sign can flip.
-            double shortgoVal = classes.Shared.STD(edControlsTeamsInShortGo.Text, ropingVar.finalTeams);
+            // The fallback passed in is the magnitude of the stored value, not its signed value.
+            // If the text does not parse, a stored -20 comes back as 20 and the current checkbox
+            // then sets the sign.
+            double shortgoVal = classes.Shared.STD(edControlsTeamsInShortGo.Text, System.Math.Abs(ropingVar.finalTeams));
             // Short-go size is stored as one signed value: positive means a percentage of teams,
             // negative means a count of teams. For example, 20 with the box checked is stored as
             // 20, and 20 unchecked is stored as -20. TransferFromRopingVar splits it back on the
