@@ -87,9 +87,9 @@ namespace IxveNo
 			// not the stored ones.
 			SortHandicaps();
             double max = 0;
-            // This scans rows 0 to 25 of the sorted table for the largest rating. If every scanned
+            // This scans rows 0 to 26 of the sorted table for the largest rating. If every scanned
             // row is empty, max stays 0.
-            for (int i = 0; i < 26; i++)
+            for (int i = 0; i < HandicapData.MAX_ENTRIES; i++)
                 if (ropingVar.aveHandicap.h[i].rating > max)
                     max = ropingVar.aveHandicap.h[i].rating;
 
