@@ -78,6 +78,7 @@ namespace IxveNo
 
         private void edRoperName_ValueChanged(object sender, EventArgs e)
         {
+            m_selectedCowboyId = -1;
             ShowCowboysToChooseFrom();
         }
 
@@ -85,8 +86,9 @@ namespace IxveNo
         {
             if (ugCowboys.ActiveRow == null) { return; }
             // The hidden Id column is typed int, so the cast holds.
-            m_selectedCowboyId = (int)ugCowboys.ActiveRow.Cells["Id"].Value;
-            ShowRoperInfo(m_selectedCowboyId);
+            int id = (int)ugCowboys.ActiveRow.Cells["Id"].Value;
+            ShowRoperInfo(id);
+            m_selectedCowboyId = id;
             m_clickedCowboy = true;
         }
 
@@ -97,10 +99,11 @@ namespace IxveNo
             if (!m_clickedCowboy && udsCowboys.Rows.Count == 1 && ugCowboys.ActiveRow != null)
             {
                 int currentValue = m_selectedCowboyId;
-                m_selectedCowboyId = (int)ugCowboys.ActiveRow.Cells["Id"].Value;
+                int newId = (int)ugCowboys.ActiveRow.Cells["Id"].Value;
                 // Reloading only on a changed id keeps ratings the user has already typed for this
                 // roper.
-                if (m_selectedCowboyId != currentValue) { ShowRoperInfo(m_selectedCowboyId); }
+                if (newId != currentValue) { ShowRoperInfo(newId); }
+                m_selectedCowboyId = newId;
 
             }
         }
@@ -140,6 +143,7 @@ namespace IxveNo
             // A blank name returns Cancel with no roper.
             if (edRoperName.Text.Trim().Length < 1) { DialogResult = DialogResult.Cancel; Close(); return; } //A blank in this controls means don't have one
 
+            if (!ValidRoper()) { return; }
             Cowboy c = new Cowboy();
             // -1 means nothing was picked, so a new roper is created from the typed fields.
             if (m_selectedCowboyId == -1) //This is a new roper, create a row for him
@@ -153,7 +157,6 @@ namespace IxveNo
             }
             else { c.Load(m_selectedCowboyId); }
 
-            if (!ValidRoper()) { return; }
             double headerRating = Shared.STR(edHeaderRating.Text, 0d);
             double heelerRating = Shared.STR(edHeelerRating.Text, 0d);
             // Saves only when a rating or the association id differs from the stored roper.
