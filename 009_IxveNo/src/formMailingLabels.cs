@@ -143,7 +143,11 @@ namespace IxveNo
             // m_cowboys stays null until members are first selected, and toggling always falls
             // back to the 30-label preview.
             if (m_cowboys != null && m_cowboys.Count > 0)
+            {
+                labPreviewOnly.Text = "Showing Preview Only!";
                 GenerateLabels(30);
+                btnPrintLabels.Enabled = false;
+            }
         }
     }
 }
