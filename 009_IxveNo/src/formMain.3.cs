@@ -224,7 +224,7 @@ namespace IxveNo
                     if (ri.option1 && (IxveNo.classes.AppInfo.roping.lastRotation > 1))
                     {
                         temptxt = trot.ToString();
-                        if (formInput.SimpleInput("Team Listing", "Which rotation would you like the report to summarize?", ref temptxt) == false) break;
+                        if (formInput.SimpleInput("Team Listing", "Which rotation would you like the report to summarize?", ref temptxt) == false) return;
                         trot = IxveNo.classes.Shared.Nzn(temptxt, 0);
                         if ((trot < 0) || (trot > IxveNo.classes.AppInfo.roping.lastRotation)) return;
                     }
@@ -246,7 +246,7 @@ namespace IxveNo
                     if (ri.option1 && (IxveNo.classes.AppInfo.roping.lastRotation > 1))
                     {
                         temptxt = trot.ToString();
-                        if (formInput.SimpleInput("Time Sheet", "Which rotation would you like the report to summarize?", ref temptxt) == false) break;
+                        if (formInput.SimpleInput("Time Sheet", "Which rotation would you like the report to summarize?", ref temptxt) == false) return;
                         trot = IxveNo.classes.Shared.Nzn(temptxt, 0);
                         if ((trot < 0) || (trot > IxveNo.classes.AppInfo.roping.lastRotation)) return;
                     }
