@@ -588,8 +588,9 @@ namespace IxveNo
                 Cursor.Current = Cursors.WaitCursor;
                 retMsg = BackgroundProcessing.SendTheUploads();
             }
-            catch
+            catch (Exception ex)
             {
+                retMsg = "Error uploading results: " + ex.Message;
             }
             finally
             {
@@ -648,7 +649,7 @@ namespace IxveNo
                 conn = Shared.OpenDBConnection("assoc");
                 trans = conn.BeginTransaction();
 
-                FbCommand c1 = new FbCommand("delete from uploadhistory where uniqueropingid=" + Shared.SQ(ropingUniqueId.ToString("N")), conn, trans);
+                FbCommand c1 = new FbCommand("delete from uploadhistory where uniqueropingid=" + Shared.SQ(ropingUniqueId.ToString()), conn, trans);
                 c1.ExecuteNonQuery();
                 FbCommand c2 = new FbCommand(cmdTxt.ToString(), conn, trans);
                 c2.ExecuteNonQuery();
