@@ -84,6 +84,7 @@ namespace IxveNo
                         MessageBox.Show("Upload Complete.");
                     }), (error) =>
                     {
+                        progress.Close();
                         Trace.WriteLine("Upload ALLANIX exception");
                         Trace.WriteLine(error.StackTrace);
                         // On error nothing is deleted and the index is not advanced, so the same
@@ -94,8 +95,9 @@ namespace IxveNo
                 }
                 else
                 {
-                    // When no file exists the progress window is left as it is and no message is
+                    // When no file exists the progress window is closed and no message is
                     // shown.
+                    progress.Close();
                     Trace.WriteLine("There are no new ALLANIX files to uploaded");
                 }
 
