@@ -542,8 +542,8 @@ namespace IxveNo
                 if ((curMasterTeam.rounds[AppInfo.curRound].hasRoped == true && curMasterTeam.roundsCaught == AppInfo.curRound + 1) ||
                     (curMasterTeam.rounds[AppInfo.curRound].hasRoped == false && curMasterTeam.roundsCaught == AppInfo.curRound))
                     teamInfo.Append("Still in the Average\r\n");
-                else if ((AppInfo.roping.var.payConsolationHoles == true && curMasterTeam.rounds[AppInfo.curRound].hasRoped == true && curMasterTeam.roundsCaught == AppInfo.curRound) ||
-                    (curMasterTeam.rounds[AppInfo.curRound].hasRoped == false && curMasterTeam.roundsCaught == AppInfo.curRound - 1))
+                else if (AppInfo.roping.var.payConsolationHoles == true && ((curMasterTeam.rounds[AppInfo.curRound].hasRoped == true && curMasterTeam.roundsCaught == AppInfo.curRound) ||
+                    (curMasterTeam.rounds[AppInfo.curRound].hasRoped == false && curMasterTeam.roundsCaught == AppInfo.curRound - 1)))
                     teamInfo.Append("Still in the Consolation Average\r\n");
                 else
                     teamInfo.Append("Out of the Average\r\n");
@@ -865,6 +865,8 @@ namespace IxveNo
         // recalc everything and be done...
         private void cbSwitchShortgoOrder_CheckedChanged(object sender, EventArgs e)
         {
+            if (cbSwitchShortgoOrder.Checked == false)
+                return;
             cbSwitchShortgoOrder.Checked = false;
             // Each change flips the short-go order between slowest first and fastest first.
             if (AppInfo.roping.var.finalRoundOrder == RopingVar.FINAL_ORDER_SLOWEST_FIRST)

@@ -389,6 +389,15 @@ namespace IxveNo.Tests
                 return o;
             });
             Assert.Equal(new[] { ids[3], ids[1] }, order);
+
+            // Perform's switch turns the short go to fastest first
+            formPerform perform = OpenPerform();
+            try
+            {
+                program.OnUi(() => ((CheckBox)ProgramFixture.Field(perform, "cbSwitchShortgoOrder")).Checked = true);
+                Assert.Equal(RopingVar.FINAL_ORDER_FASTEST_FIRST, AppInfo.roping.var.finalRoundOrder);
+            }
+            finally { ClosePerform(); }
         }
 
         // ------------------------------------------------------------------ payoffs and reports
