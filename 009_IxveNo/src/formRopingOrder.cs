@@ -106,8 +106,11 @@ namespace IxveNo
                     udsTeams.Rows.Add(false, o);
                 }
             }//try
-            catch
+            catch (Exception ex)
             {
+                udsTeams.Rows.Clear();
+                MessageBox.Show("The teams could not be loaded: " + ex.Message, "Roping Order",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
