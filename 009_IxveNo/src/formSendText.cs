@@ -177,6 +177,11 @@ namespace IxveNo
                 }
 
                 //Update the global cache count
+                if (m_currentCachedZipcode != edSendingZip.Text.Trim())
+                {
+                    m_globalZipcodeCounts.Clear();
+                }
+
                 m_zipcodeUpdateRunning = true;
 
                 Cursor cursor = Cursor.Current;
@@ -411,9 +416,11 @@ namespace IxveNo
                 // so the send can be retried.
                 Close();
             }
-            catch
+            catch (Exception ex)
             {
-                //Ignore
+                labStatus.Visible = false;
+                Shared.StatLog("Error sending mass sms: " + ex.Message);
+                MessageBox.Show(ex.Message, "Error sending text");
             }
             finally
             {
