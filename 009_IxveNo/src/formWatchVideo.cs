@@ -59,7 +59,9 @@ namespace IxveNo
                 // A null buffer or bytes that are not a decodable image throw; the catch drops
                 // that frame and the previous image stays on screen.
                 Bitmap image = new Bitmap(new MemoryStream(this.liveDisplayBuffer));
+                Image oldImage = pictureVideo.Image;
                 pictureVideo.Image = image;
+                if (oldImage != null) oldImage.Dispose();
                 // Pumps pending messages so the new frame paints even when the caller keeps the UI
                 // thread busy.
                 Application.DoEvents();
@@ -75,7 +77,9 @@ namespace IxveNo
             try
             {
                 Bitmap image = new Bitmap(new MemoryStream(buf));
+                Image oldImage = pictureVideo.Image;
                 pictureVideo.Image = image;
+                if (oldImage != null) oldImage.Dispose();
             }
             catch
             {
@@ -191,10 +195,13 @@ namespace IxveNo
 
         private void formWatchVideo_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close and hiding keeps this instance and its showLive delegate
+            // Cancelling a user close and hiding keeps this instance and its showLive delegate
             // usable, so the window can be shown again with its state intact.
-            e.Cancel = true;
-            this.Hide();
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Hide();
+            }
         }
 
         private void edRunTracking_TextChanged(object sender, EventArgs e)
