@@ -83,7 +83,6 @@ namespace IxveNo
             this.AcceptButton = this.btnClose;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.btnClose;
             this.ClientSize = new System.Drawing.Size(362, 139);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.rbNA);
