@@ -99,7 +99,7 @@ namespace IxveNo
                     classes.Shared.SQ(edPhone.Text),
                     classes.Shared.SQ(edCellPhone.Text),
                     classes.Shared.SQ(edEmail.Text));
-                q.AppendFormat(",{0},{1},{2},{3}",
+                q.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, ",{0},{1},{2},{3}",
                     classes.Shared.STR(edHeaderRating.Text),
                     classes.Shared.STR(edHeelerRating.Text),
                     classes.Shared.SQ(edAssocId.Text),
@@ -137,8 +137,8 @@ namespace IxveNo
                     q.AppendFormat("cellphone={0},", classes.Shared.SQ(edCellPhone.Text));
                 }
                 q.AppendFormat("email={0},", classes.Shared.SQ(edEmail.Text));
-                q.AppendFormat("headerrating={0},", classes.Shared.STR(edHeaderRating.Text));
-                q.AppendFormat("heelerrating={0},", classes.Shared.STR(edHeelerRating.Text));
+                q.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "headerrating={0},", classes.Shared.STR(edHeaderRating.Text));
+                q.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "heelerrating={0},", classes.Shared.STR(edHeelerRating.Text));
                 q.AppendFormat("associd={0},", classes.Shared.SQ(edAssocId.Text));
                 q.AppendFormat("country={0},", classes.Shared.SQ(edCountry.Text));
                 q.AppendFormat("data1={0},", classes.Shared.SQ(edData1.Text));

@@ -80,14 +80,14 @@ namespace IxveNo.classes
             {
                // The amount paid is written with two decimals; the ratings use default double
                // formatting.
-               str = "update enroll set sessionid=" + AppInfo.sessionId + ", heading=" + headerCount + ", heeling=" + heelerCount + ", amountpaid=" + amountPaid.ToString("0.00") + 
-                    ", headerrating=" + headerRating + ", heelerrating=" + heelerRating +
+               str = "update enroll set sessionid=" + AppInfo.sessionId + ", heading=" + headerCount + ", heeling=" + heelerCount + ", amountpaid=" + amountPaid.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + 
+                    ", headerrating=" + headerRating.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", heelerrating=" + heelerRating.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                     " where ropingid=" + ropingId + " and cowboyid=" + id;
             }
             else
             {
                 str = "insert into enroll(ropingid,cowboyid,heading,heeling,amountpaid,headerrating,heelerrating,sessionid) values (" +
-                    ropingId + "," + id + "," + headerCount + "," + heelerCount + "," + amountPaid.ToString("0.00") + "," + headerRating + "," + heelerRating + 
+                    ropingId + "," + id + "," + headerCount + "," + heelerCount + "," + amountPaid.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + "," + headerRating.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + heelerRating.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
                     "," + AppInfo.sessionId + ")";
             }
 
