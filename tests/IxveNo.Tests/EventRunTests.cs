@@ -82,6 +82,14 @@ namespace IxveNo.Tests
             finally { program.Answers.RemoveRange(0, 2); }
             Assert.Equal(0, Count("select count(*) from teams where ropingid=" + AppInfo.roping.id + " and bin_and(status," + (RopingTeam.STAT_HEADER_FREE_RUN | RopingTeam.STAT_HEELER_FREE_RUN) + ")<>0"));
 
+            // The legacy draw withdraws a header entered once when no header is entered twice.
+            NewDrawpot("Legacy", EventInfo.TYPE_DRAWPOT, 3, 2);
+            AppInfo.globalSettings.useLegacyDrawSystem = true;
+            program.Answers.Insert(0, Rule("randomly fill the gaps", DialogResult.No));
+            program.Answers.Insert(0, Rule("Do you want a report of cowboys", DialogResult.No));
+            try { Assert.Equal(2, Draw()); }
+            finally { program.Answers.RemoveRange(0, 2); AppInfo.globalSettings.useLegacyDrawSystem = false; }
+
             // No to both: the form closes and tells where to correct it; nothing is drawn.
             NewDrawpot("Refuse", EventInfo.TYPE_DRAWPOT, 3, 2);
             program.Answers.Insert(0, Rule("randomly fill the gaps", DialogResult.No));
@@ -381,6 +389,15 @@ namespace IxveNo.Tests
                 return o;
             });
             Assert.Equal(new[] { ids[3], ids[1] }, order);
+
+            // Perform's switch turns the short go to fastest first
+            formPerform perform = OpenPerform();
+            try
+            {
+                program.OnUi(() => ((CheckBox)ProgramFixture.Field(perform, "cbSwitchShortgoOrder")).Checked = true);
+                Assert.Equal(RopingVar.FINAL_ORDER_FASTEST_FIRST, AppInfo.roping.var.finalRoundOrder);
+            }
+            finally { ClosePerform(); }
         }
 
         // ------------------------------------------------------------------ payoffs and reports
@@ -400,6 +417,20 @@ namespace IxveNo.Tests
             });
             // $100 entries x 3 teams x 2 = $600; 60% and 40% of it to the two teams, halved per roper
             Assert.Equal("$180.00 Yes,$180.00 No,$120.00 No,$120.00 No", marks);
+
+            // half the $600 to a round paying two holes, with one team timed: each roper's check
+            // holds 60% of both halves, halved, and the empty hole pays no check
+            ids = NewRoping("Holes", EventInfo.TYPE_NUMBER, 3, v =>
+            {
+                Pays6040(v);
+                v.payRoundHoles = true;
+                var hole = new RoundPayoff { hmHoles = 2, roundPercent = 50 };
+                hole.payoffPercent[0] = 60;
+                hole.payoffPercent[1] = 40;
+                v.rp.Insert(0, hole);
+            });
+            program.OnUi(() => Time(ids[0], 0, 9));
+            Assert.Equal("$180.00,$180.00", CheckAmounts());
         }
 
         [Fact]
