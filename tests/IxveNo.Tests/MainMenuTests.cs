@@ -12,7 +12,7 @@ using Xunit;
 namespace IxveNo.Tests
 {
     /// <summary>
-    /// The main window's menu items and buttons whose handlers are in formMain.7.cs, each run as
+    /// The main window's menu items and buttons whose handlers are in formMain.MenuHandlers.cs, each run as
     /// its menu runs it. Check for Updates, Subscription Purchase, Roper Performance History, Clear
     /// Network Rejections and Live Camera View are run from their menu handlers in
     /// WebHostsJobTests, DataNetworkTests and DeviceJobTests.
