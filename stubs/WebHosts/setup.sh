@@ -5,7 +5,7 @@
 #    and adds the authority to Mono's trust for this user (cert-sync --user);
 #  - with a store folder given, makes the ALLANIX database it serves (downloads/allanix.fdb) from
 #    the program's shipped schema when missing (the Firebird server must be running:
-#    009_IxveNo/database/setup.sh starts it).
+#    IxveNo/database/setup.sh starts it).
 # Usage: setup.sh [store folder]
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
@@ -38,7 +38,7 @@ if [ -n "${1:-}" ]; then
     fdb=$(cd "$1/downloads" && pwd)/allanix.fdb
     if [ ! -e "$fdb" ]; then
         if ! { echo "create database '127.0.0.1:$fdb' user 'SYSDBA' password 'masterkey' default character set UTF8;"
-               cat "$here/../../009_IxveNo/database/main.sql"; } | isql-fb -q -b; then
+               cat "$here/../../IxveNo/database/main.sql"; } | isql-fb -q -b; then
             rm -f "$fdb"
             echo "webhosts setup: could not create $fdb" >&2
             exit 1

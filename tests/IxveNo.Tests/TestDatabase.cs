@@ -19,7 +19,7 @@ namespace IxveNo.Tests
 
     /// <summary>
     /// A fresh ixveno500.fdb and associations.fdb, made from the shipped schema
-    /// (009_IxveNo/database) in a temporary folder on the local Firebird server. The appSetting
+    /// (IxveNo/database) in a temporary folder on the local Firebird server. The appSetting
     /// dataFolder points at that folder until Dispose, which puts the settings back and deletes
     /// the folder.
     /// </summary>

@@ -2,7 +2,7 @@
 # Readies the Firebird server for IxveNo, as root: starts the server if it isn't running, sets
 # SYSDBA's password to masterkey (the login the program uses), and creates ixveno500.fdb and
 # associations.fdb from the schema beside this script when they are missing.
-# Usage: setup.sh [data folder]   (default: 009_IxveNo/bin/Debug/net48/data)
+# Usage: setup.sh [data folder]   (default: IxveNo/bin/Debug/net48/data)
 set -euo pipefail
 
 here=$(cd "$(dirname "$0")" && pwd)
