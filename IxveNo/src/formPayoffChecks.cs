@@ -246,7 +246,7 @@ namespace IxveNo
             if (winOut == null)
                 return;
 
-            if (setting == (int)-1)
+            if (setting == -1)
                 winOut.printCheck = !winOut.printCheck;
             else
                 winOut.printCheck = (setting == 0) ? false : true;

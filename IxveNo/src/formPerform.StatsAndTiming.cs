@@ -463,7 +463,7 @@ namespace IxveNo
 		        {
 			        // Taking elapsedTime as seconds, as the 3600 divisor does. For example, 90
 			        // runs in 5400 seconds is 1.5 hours, giving 60.
-			        s = String.Format("{0}", (int) ((totalRuns / ((double) et / (double) 3600.0))));
+			        s = String.Format("{0}", (int) ((totalRuns / ((double) et / 3600.0))));
 		        }
 		        else
 		        {

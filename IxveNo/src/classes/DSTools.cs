@@ -118,10 +118,7 @@ namespace IxveNo.classes
                 // would miss data.
                 s.Close();
 
-                byte[] compressedData = (byte[])ms.ToArray();
-
-
-                return compressedData;
+                return ms.ToArray();
             }
 
             catch (Exception ex)
