@@ -63,9 +63,9 @@ namespace IxveNo.classes
         //
         public static bool ExtractFileFromZip(string zipFilename, string filenameToExtract, string outputFilename)
         {
-            // Any failure before the cleanup returns false. The Delete and Move steps swallow
-            // their own errors, so the final File.Exists check decides success. An old
-            // outputFilename that could not be replaced counts as false.
+            // Any failure before the cleanup returns false. The Delete step swallows its own
+            // errors and a failed Move is remembered, so an old outputFilename that could not be
+            // replaced counts as false; otherwise the final File.Exists check decides success.
             bool replaceFailed = false;
             try
             {
