@@ -64,7 +64,7 @@ namespace PacketManagement
         ExtractWithSize(DecryptBuffer(ExtractSymmetricKey(symmetricKey).CreateDecryptor(), packetData), concatenatedSize, out signature, out saltedSignedPacket);
 
         //Verify the hash of the packet
-        if (!SimpleHash.ComputeHash(saltedSignedPacket, "SHA512").SequenceEqual(signature))
+        if (!SimpleHash.VerifyHash(saltedSignedPacket, "SHA512", signature))
             throw new CryptographicException("Packet hash does not match its content.");
 
         //Strip the salt from the packet.
