@@ -689,7 +689,7 @@ namespace IxveNo.classes
             // empty Winners go to the end. holesPaid must not exceed MAX_PAYOFF or the list size.
             WinnerList wl;
             // The payouts counter is reset for each rotation, because removals shorten the scan.
-            int payouts = 49;
+            int payouts;
             int narrowThese = var.holesPaid;
             int i, j, r;
             List<int> natWinners = new List<int>(MAX_PAYOFF);
@@ -730,7 +730,7 @@ namespace IxveNo.classes
             WinnerList wl;
             // Same as DelAverageInFastestOnTwo, but applied to the round lists for the given
             // round.
-            int payouts = 49;
+            int payouts;
             int narrowThese = var.holesPaid;
             int i, j, r;
             List<int> natWinners = new List<int>(MAX_PAYOFF);
