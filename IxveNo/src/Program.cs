@@ -104,7 +104,7 @@ namespace IxveNo
 
                 // The database file is addressed through a server on the local machine at port
                 // 3050, so export needs that server running and able to open the extracted file.
-                string connectionString = string.Format("User=sysdba;Password=masterkey;Database=127.0.0.1/3050:{0};Dialect=3;", archiveFileName);
+                string connectionString = Shared.databaseLogin + string.Format("Database=127.0.0.1/3050:{0};Dialect=3;", archiveFileName);
 
                 fb = new FbConnection(connectionString);
 

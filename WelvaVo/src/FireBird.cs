@@ -26,7 +26,7 @@ namespace WelvaVo
                     dataFolder = System.IO.Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
                 }
 
-                string conn = String.Format("User=sysdba;Password=masterkey;Database=127.0.0.1/3050:{0};Dialect=3;", System.IO.Path.Combine(dataFolder, currentDB));
+                string conn = String.Format("User={0};Password={1};Database=127.0.0.1/3050:{2};Dialect=3;", System.Configuration.ConfigurationSettings.AppSettings["databaseUser"], System.Configuration.ConfigurationSettings.AppSettings["databasePassword"], System.IO.Path.Combine(dataFolder, currentDB));
                 Trace.WriteLine("mainConnectionString database: " + System.IO.Path.Combine(dataFolder, currentDB));
 				return conn;
 			}
@@ -49,7 +49,7 @@ namespace WelvaVo
                     dataFolder = System.IO.Path.Combine(dataFolder, @"data\");
                 }
   
-				string conn = String.Format("User=sysdba;Password=masterkey;Database=127.0.0.1/3050:{0};Dialect=3;", System.IO.Path.Combine(dataFolder, associationDB));
+				string conn = String.Format("User={0};Password={1};Database=127.0.0.1/3050:{2};Dialect=3;", System.Configuration.ConfigurationSettings.AppSettings["databaseUser"], System.Configuration.ConfigurationSettings.AppSettings["databasePassword"], System.IO.Path.Combine(dataFolder, associationDB));
 				return conn;
 			}
 		}

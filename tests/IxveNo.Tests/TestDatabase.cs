@@ -39,6 +39,10 @@ namespace IxveNo.Tests
             Create(MainFile, "main.sql");
             Create(AssocFile, "associations.sql");
             SetAppSetting("dataFolder", Folder);
+            // The logins the program reads from its App.config.
+            Configuration program = ConfigurationManager.OpenExeConfiguration(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IxveNo.exe"));
+            foreach (string key in new[] { "databaseUser", "databasePassword", "cameraUser", "cameraPassword", "smtpUser", "smtpPassword" })
+                SetAppSetting(key, program.AppSettings.Settings[key].Value);
         }
 
         public string ConnectionString(string file)

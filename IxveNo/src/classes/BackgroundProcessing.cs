@@ -462,7 +462,7 @@ namespace IxveNo.classes
                         }
                         Uri uri = new Uri("http://" + AppInfo.camera.cameraIp + "/axis-cgi/mjpg/video.cgi?compression=30&fps=" + Camera.maxFramesPerSecond + "&resolution=704x480");
                         _mjpeg.totalSize = 0; // Total size of data received - used for FPS calculation.
-                        _mjpeg.ParseStreamCallback(uri, "root", "<camera-password>");
+                        _mjpeg.ParseStreamCallback(uri, System.Configuration.ConfigurationSettings.AppSettings["cameraUser"], System.Configuration.ConfigurationSettings.AppSettings["cameraPassword"]);
                         while (!m_resetVideo && !m_wantToExit)
                         {
                             Thread.Sleep(1000);
@@ -876,7 +876,7 @@ namespace IxveNo.classes
             {
                 // Create the request;
                 var myRequest = (HttpWebRequest)WebRequest.Create(sURL);
-                NetworkCredential netCred = new NetworkCredential("root", "<camera-password>");
+                NetworkCredential netCred = new NetworkCredential(System.Configuration.ConfigurationSettings.AppSettings["cameraUser"], System.Configuration.ConfigurationSettings.AppSettings["cameraPassword"]);
                 CredentialCache credCache = new CredentialCache();
                 credCache.Add(new Uri(sURL), "Basic", netCred);
 

@@ -36,7 +36,7 @@ namespace IxveNo.classes
             {
                 m_smtp = new SmtpClient("mail.sms-service.example");
                 if (m_smtp == null) { return false; }
-                m_smtp.Credentials = new System.Net.NetworkCredential(@"sender@sms-service.example", @"<smtp-password>");
+                m_smtp.Credentials = new System.Net.NetworkCredential(System.Configuration.ConfigurationSettings.AppSettings["smtpUser"], System.Configuration.ConfigurationSettings.AppSettings["smtpPassword"]);
             }
             catch (Exception Ex)
             {

@@ -32,6 +32,17 @@ namespace IxveNo.classes
         public static int edgeMembershipVersion = 0;
         public static int trendingPointsInRollingAverage = 6;
 
+        /// <summary>
+        /// The Firebird login from the appSettings databaseUser and databasePassword.
+        /// </summary>
+        public static string databaseLogin
+        {
+            get
+            {
+                return String.Format("User={0};Password={1};", ConfigurationSettings.AppSettings["databaseUser"], ConfigurationSettings.AppSettings["databasePassword"]);
+            }
+        }
+
         public static string mainConnectionString
         {
             get
@@ -39,7 +50,7 @@ namespace IxveNo.classes
                 if (AppInfo.networkConnection.isConnected)
                 {
                     // note that the database path is relative the to the server/network manager admin's score data\data folder
-                    string networkConnectionStr = String.Format("User=sysdba;Password=masterkey;" +
+                    string networkConnectionStr = databaseLogin + String.Format(
                         "Database={0}/3050:{1};Dialect=3;",
                         AppInfo.networkConnection.connectionMachine, System.IO.Path.Combine(AppInfo.networkConnection.connectionPath, "data", AppInfo.networkConnection.connectionDatabase));
 
@@ -70,7 +81,7 @@ namespace IxveNo.classes
                     databaseFilename = AppInfo.currentDatabaseFilename;
                 }
 
-                string connectionString = String.Format("User=sysdba;Password=masterkey;" +
+                string connectionString = databaseLogin + String.Format(
                     "Database=127.0.0.1/3050:{0};Dialect=3;", System.IO.Path.GetFullPath(System.IO.Path.Combine(dataFolder, databaseFilename)));
 
                 return connectionString;
@@ -95,13 +106,13 @@ namespace IxveNo.classes
                 if (AppInfo.networkConnection.isConnected)
                 {
                     // note that the database path is relative the to the server/network manager admin's score data\data folder
-                    connectionStr = String.Format("User=sysdba;Password=masterkey;" +
+                    connectionStr = databaseLogin + String.Format(
                         "Database={0}/3050:{1};Dialect=3;",
                         AppInfo.networkConnection.connectionMachine, System.IO.Path.Combine(AppInfo.networkConnection.connectionPath, "data", databaseFilename));
                 }
                 else
                 {
-                    connectionStr = String.Format("User=sysdba;Password=masterkey;" +
+                    connectionStr = databaseLogin + String.Format(
                         "Database=127.0.0.1/3050:{0};Dialect=3;", System.IO.Path.GetFullPath(System.IO.Path.Combine(dataFolder, databaseFilename)));
                 }
 
