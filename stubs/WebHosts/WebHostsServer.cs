@@ -1,5 +1,5 @@
 // Stand-in for the web hosts the program calls: www.updates.example and www.vendor-updates.example
-// (version and program file), crashreports.example (crash logs), www.textapi.example (the texting
+// (version, and the program file over https), crashreports.example (crash logs), www.textapi.example (the texting
 // and subscription API, https), www.sms-service.example (texts to carrier gateways),
 // www.zenvovan.example (Edge member file, live results, roping uploads) and www.downloads.example
 // (ALLANIX database, access tokens). Each answer is computed from what it was sent and what it

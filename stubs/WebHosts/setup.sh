@@ -10,7 +10,7 @@
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 certs=${XDG_DATA_HOME:-$HOME/.local/share}/ixveno-webhosts
-https_hosts="www.textapi.example"
+https_hosts="www.textapi.example www.updates.example"
 mkdir -p "$certs"
 
 if [ ! -f "$certs/ca.crt" ]; then

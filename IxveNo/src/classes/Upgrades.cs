@@ -115,7 +115,7 @@ namespace IxveNo.classes
                         AppInfo.mainForm.Cursor = Cursors.WaitCursor;
                     }
                     WebClient client = new WebClient();
-                    client.DownloadFile("http://www.updates.example/software/v" + softwareUpdaterVersion + "/ixveno.exe", System.IO.Path.Combine(AppInfo.programFolder, RAProUpdateFile));
+                    client.DownloadFile("https://www.updates.example/software/v" + softwareUpdaterVersion + "/ixveno.exe", System.IO.Path.Combine(AppInfo.programFolder, RAProUpdateFile));
                 }
                 catch
                 {
@@ -161,7 +161,7 @@ namespace IxveNo.classes
                 Trace.WriteLine("Downloading Internal Update");
                 m_updateIsAvailable = false;
                 WebClient client = new WebClient();
-                client.DownloadFile("http://www.updates.example/software/ixvenointernal.exe", System.IO.Path.Combine(AppInfo.programFolder, RAProUpdateFile));
+                client.DownloadFile("https://www.updates.example/software/ixvenointernal.exe", System.IO.Path.Combine(AppInfo.programFolder, RAProUpdateFile));
                 RunUpgradeProgram();
 
             }
