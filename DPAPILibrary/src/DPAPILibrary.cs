@@ -164,8 +164,8 @@ namespace DPAPILibrary
 
         /// <summary>
         /// Encrypts in 1024-byte plaintext chunks, each protected on its own and written back to
-        /// back with no length prefix. UnProtectStream relies on each chunk producing exactly 1170
-        /// bytes of output; a change here must keep that pairing or existing files will not
+        /// back with no length prefix. UnProtectStream reads them back at the size one 1024-byte
+        /// chunk protects to; a change here must keep that pairing or existing files will not
         /// decrypt.
         /// </summary>
         public static void ProtectStream(Stream sourceStream, Stream destinationStream, byte[] entropy)
@@ -181,7 +181,7 @@ namespace DPAPILibrary
             {
                 int bytesRead;
                 // A stream returning fewer than 1024 bytes before its end would split the chunks
-                // differently and break the 1170-byte framing on decryption.
+                // differently and break the chunk framing on decryption.
                 while ((bytesRead = sourceStream.Read(read, 0, BYTES_TO_READ)) > 0)
                 {
                     //Only protect the bytes actually read
@@ -218,14 +218,13 @@ namespace DPAPILibrary
         }
 
         /// <summary>
-        /// Reads 1170 bytes per call on the assumption that this is the size of one protected
-        /// 1024-byte chunk from ProtectStream. Only the last chunk may be shorter, so a source
-        /// whose blocks have other sizes will be split at the wrong points.
+        /// Reads, per call, the size that one 1024-byte chunk from ProtectStream protects to with
+        /// this entropy on this system. Only the last chunk may be shorter.
         /// </summary>
         public static void UnProtectStream(Stream sourceStream, Stream destinationStream, byte[] entropy)
         {
-            //Read through the source stream 1.17KB at a time... why? because data protection protects at 1.17KB
-            const int BYTES_TO_READ = 1170;
+            //Read through the source stream one protected chunk at a time... its size depends on the system's data protection algorithms
+            int BYTES_TO_READ = ProtectedData.Protect(new byte[1024], entropy, DataProtectionScope.LocalMachine).Length;
 
             //Create read buffer 
             byte[] read = new byte[BYTES_TO_READ];
@@ -234,8 +233,8 @@ namespace DPAPILibrary
             if (sourceStream != Stream.Null && destinationStream != Stream.Null)
             {
                 int bytesRead;
-                // A read shorter than 1170 bytes before the end of the stream would misalign every
-                // later chunk.
+                // A read shorter than a protected chunk before the end of the stream would misalign
+                // every later chunk.
                 while ((bytesRead = sourceStream.Read(read, 0, BYTES_TO_READ)) > 0)
                 {
                     //Only unprotect the bytes actually read

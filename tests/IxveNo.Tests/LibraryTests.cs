@@ -49,6 +49,13 @@ namespace IxveNo.Tests
             Assert.NotEqual(File.ReadAllBytes(plain), File.ReadAllBytes(sealedFile));
             DPAPI.UnProtectFile(sealedFile, back, true);
             Assert.Equal("file content", File.ReadAllText(back));
+
+            // A file of several 1024-byte chunks comes back whole.
+            string content = new string('r', 3000);
+            File.WriteAllText(plain, content);
+            DPAPI.ProtectFile(plain, sealedFile, true);
+            DPAPI.UnProtectFile(sealedFile, back, true);
+            Assert.Equal(content, File.ReadAllText(back));
         }
 
         [Fact]
