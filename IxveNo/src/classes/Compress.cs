@@ -16,8 +16,8 @@ namespace IxveNo.classes
     {
         /// <summary>
         /// Stop or Start only sends the request; the loop polls every 500 ms until the service
-        /// reports the target state. There is no timeout, so the caller blocks until that happens,
-        /// and Stop on an already stopped service throws before polling begins.
+        /// reports the target state, and throws when it has not done so within a minute. Stop on
+        /// an already stopped service throws before polling begins.
         /// </summary>
         public static void ControlFirebirdService(bool stop)
         {
@@ -30,6 +30,7 @@ namespace IxveNo.classes
             else
                 serviceCtrl.Start();
 
+            DateTime giveUp = DateTime.Now.AddMinutes(1);
             while (true)
             {
             	serviceCtrl.Refresh();
@@ -38,6 +39,9 @@ namespace IxveNo.classes
 
                 if (!stop && serviceCtrl.Status.ToString() == "Running")
                     break;
+
+                if (DateTime.Now > giveUp)
+                    throw new System.ServiceProcess.TimeoutException("The Firebird service did not reach the " + (stop ? "Stopped" : "Running") + " state.");
 
                 Thread.Sleep(500);
                 continue;
