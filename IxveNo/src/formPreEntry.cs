@@ -281,15 +281,15 @@ namespace IxveNo
                     if (rpe.isHeader)
                     {
                         // A row is matched to a partner entry only when both cowboy ids line up in
-                        // the roles that entry implies.
-                        if (((int)row.Cells["headerId"].Value != rpe.cowboyId) || ((int)row.Cells["heelerId"].Value != (int)re.mainCowboyId))
+                        // the roles that entry implies and the row is for that entry's roping.
+                        if (((int)row.Cells["headerId"].Value != rpe.cowboyId) || ((int)row.Cells["heelerId"].Value != (int)re.mainCowboyId) || ((int)row.Cells["ropingId"].Value != rpe.ropingId))
                         {
                             continue;
                         }
                     }
                     else
                     {
-                        if (((int)row.Cells["heelerId"].Value != rpe.cowboyId) || ((int)row.Cells["headerId"].Value != (int)re.mainCowboyId))
+                        if (((int)row.Cells["heelerId"].Value != rpe.cowboyId) || ((int)row.Cells["headerId"].Value != (int)re.mainCowboyId) || ((int)row.Cells["ropingId"].Value != rpe.ropingId))
                         {
                             continue;
                         }

@@ -193,6 +193,57 @@ namespace IxveNo.Tests
             Assert.Equal("0,0,0,0,0", Rotations(ids));
         }
 
+        // ------------------------------------------------------------------ pre-entry
+
+        [Fact]
+        public void PreEntryPaysOnlyTheTeamOfTheRopingPaidFor()
+        {
+            NewRoping("PreEntryA", EventInfo.TYPE_NUMBER, 0);
+            int first = AppInfo.roping.id;
+            NewRoping("PreEntryB", EventInfo.TYPE_NUMBER, 0, seriesId: AppInfo.ropingSeries.id);
+            int second = AppInfo.roping.id;
+            int header = NewCowboy("PreEntry", "Header", 2), heeler = NewCowboy("PreEntry", "Heeler", 3);
+            string left = program.WithDialog<formPreEntry, string>(() => program.Click("menuEventsPreEntry_Click"), f =>
+            {
+                // the same two ropers sign up, unpaid, in both ropings: the partner lookup takes
+                // the heeler, then is closed
+                var ropings = (ComboBox)ProgramFixture.Field(f, "cbRopingList");
+                using (program.Answer<formLookupRoper>(l =>
+                {
+                    bool single = (bool)ProgramFixture.Field(l, "m_singlePersonOnly");
+                    int id = single ? header : heeler;
+                    ((Control)ProgramFixture.Field(l, "edRoperName")).Text = Cowboy.GetCowboy(id).fullName;
+                    var found = (UltraGrid)ProgramFixture.Field(l, "ugCowboys");
+                    found.ActiveRow = found.Rows.Cast<UltraGridRow>().First(r => (int)r.Cells["Id"].Value == id);
+                    Invoke(l, "ugCowboys_DoubleClick");
+                    Invoke(l, "btnOk_Click");
+                    if (!single) l.Close();
+                }))
+                using (program.Answer<formHeaderOrHeeler>(h => Invoke(h, "ultraLabel1_Click")))
+                using (program.Answer<FormPreEntryPayment>(p => { Invoke(p, "btnOk_Click"); p.DialogResult = DialogResult.OK; }))
+                    foreach (int roping in new[] { first, second })
+                    {
+                        ropings.SelectedItem = ropings.Items.Cast<StringWithTag>().First(i => i.tag == roping);
+                        Invoke(f, "btnAdd_Click");
+                    }
+                var grid = (UltraGrid)ProgramFixture.Field(f, "ugTeams");
+                Assert.Equal(2, grid.Rows.Count);
+
+                // the header is double-clicked and both are paid for the second roping only
+                using (program.Answer<FormPreEntryPayment>(p =>
+                {
+                    foreach (UltraGridRow r in ((UltraGrid)ProgramFixture.Field(p, "ugTeams")).Rows)
+                        if ((string)r.Cells["ropingTitle"].Value == "PreEntryB event")
+                            r.Cells["headerPaid"].Value = r.Cells["heelerPaid"].Value = true;
+                    Invoke(p, "btnOk_Click");
+                    p.DialogResult = DialogResult.OK;
+                }))
+                    Invoke(f, "ugTeams_DoubleClickCell", new DoubleClickCellEventArgs(grid.Rows[0].Cells["header"]));
+                return string.Join(";", grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["ropingId"].Value + ":" + r.Cells["headerId"].Value + "/" + r.Cells["heelerId"].Value + ":" + r.Cells["headerPaid"].Value + "/" + r.Cells["heelerPaid"].Value));
+            });
+            Assert.Equal(first + ":" + header + "/" + heeler + ":False/False", left);
+        }
+
         // ------------------------------------------------------------------ perform
 
         [Fact]
