@@ -398,7 +398,7 @@ namespace IxveNo.Tests
             string first = Unique("Rank");
             int[] cowboys = { NewCowboy(first, "One"), NewCowboy(first, "Two"), NewCowboy(first, "Three"), NewCowboy(first, "Four") };
             string title = Unique("General Roping");
-            NewRoping(title, cowboys, 7.5, 9.25);
+            int roping = NewRoping(title, cowboys, 7.5, 9.25);
             SelectTab("utReportTypes", "general");
 
             var reports = new Dictionary<string, string>();
@@ -429,6 +429,32 @@ namespace IxveNo.Tests
             Assert.Contains("Cattle Runs Summary", reports["cattleruns"]);
             Assert.Contains("Grand Total Runs: 2", reports["cattleruns"]);
             Assert.Contains("Grand Total Teams: 2", reports["cattleruns"]);
+
+            // Printed for rotation 1 only, the second team's ropers (rotation 2) are neither
+            // listed nor counted in the rating tally.
+            program.OnUi(() => Shared.SQLUpdate("update teams set rotation=2 where ropingid=" + roping + " and header=" + cowboys[2]));
+            program.Call(program.Main, "CmdOpenRoping", roping);
+            program.OnUi(() =>
+            {
+                var main = Control<UltraTabControl>(program.Main, "tabControlMain");
+                main.SelectedTab = main.Tabs["reports"];
+                var tree = Control<TreeView>(program.Main, "utGeneralReports");
+                tree.SelectedNode = tree.Nodes.Find("participantslisting", true).Single();
+                Control<CheckBox>(program.Main, "cbReportOption2").Checked = true;
+            });
+            using (program.AnswerInput("1"))
+                program.WithDialog<formSelectRoping, int>(() => program.Click("btnPreviewReport_Click"), f =>
+                {
+                    Press(f, "btnAll_Click");
+                    Press(f, "btnOk_Click");
+                    return 0;
+                });
+            string rotationOne = program.OnUi(() => Control<Control>(program.Main, "tcReportPreview").Text);
+            program.OnUi(() => Control<CheckBox>(program.Main, "cbReportOption2").Checked = false);
+            Assert.Contains(first + " Two", rotationOne);
+            Assert.DoesNotContain(first + " Three", rotationOne);
+            Assert.Contains("#4 rating: 2 headers and 0 heelers", rotationOne);
+            Assert.Contains("#5 rating: 0 headers and 2 heelers", rotationOne);
             program.Call(program.Main, "CmdCloseRopingSeries");
         }
 

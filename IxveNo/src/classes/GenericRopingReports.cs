@@ -740,30 +740,6 @@ namespace IxveNo.classes
                 int heelerCt = 0;
                 joined = false;
                 TwoInts ints;
-                // ratings counts headers (one) and heelers (two) for each rating value. Because it
-                // is a SortedList, the tally prints in ascending rating order.
-                if (ratings.TryGetValue(cb.headerRating, out ints))
-                {
-                    ints.one++;
-                }
-                else
-                {
-                    ints = new TwoInts();
-                    ints.one = 1;
-                    ratings.Add(cb.headerRating, ints);
-                }
-                // The heeler rating is tallied separately, so one cowboy counts once as a header
-                // and once as a heeler, even when both ratings are equal.
-                if (ratings.TryGetValue(cb.heelerRating, out ints))
-                {
-                    ints.two++;
-                }
-                else
-                {
-                    ints = new TwoInts();
-                    ints.two = 1;
-                    ratings.Add(cb.heelerRating, ints);
-                }
                 // This keeps the line count from before this cowboy's block so it can be
                 // subtracted if his block is pushed to a new page.
                 deltaCount = count;
@@ -857,10 +833,34 @@ namespace IxveNo.classes
                         sb.AppendFormat("\\par ");
                     }
                 }
-                // Cowboys with no team in the chosen rotation get no summary line and are never
-                // checked for a page break.
+                // Cowboys with no team in the chosen rotation get no summary line, are left out of
+                // the rating tally and are never checked for a page break.
                 if (teamCt >= 1)
                 {
+                    // ratings counts headers (one) and heelers (two) for each rating value. Because
+                    // it is a SortedList, the tally prints in ascending rating order.
+                    if (ratings.TryGetValue(cb.headerRating, out ints))
+                    {
+                        ints.one++;
+                    }
+                    else
+                    {
+                        ints = new TwoInts();
+                        ints.one = 1;
+                        ratings.Add(cb.headerRating, ints);
+                    }
+                    // The heeler rating is tallied separately, so one cowboy counts once as a
+                    // header and once as a heeler, even when both ratings are equal.
+                    if (ratings.TryGetValue(cb.heelerRating, out ints))
+                    {
+                        ints.two++;
+                    }
+                    else
+                    {
+                        ints = new TwoInts();
+                        ints.two = 1;
+                        ratings.Add(cb.heelerRating, ints);
+                    }
 
                     if (!showDetail)
                     {
