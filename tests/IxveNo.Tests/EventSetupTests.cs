@@ -95,6 +95,16 @@ namespace IxveNo.Tests
                 Assert.Equal(20.0, saved.buybackFee);
             }
             Assert.Contains(program.Messages, m => m.Contains("Your handicap settings have been saved"));
+
+            // A fractional entry fee is saved while the culture writes decimals with a comma.
+            int last = program.OnUi(() => AppInfo.roping.id);
+            InCulture("de-DE", () => program.WithDialog<formEventInfo, bool>(() => program.Click("menuEventsVariables_Click"), f =>
+            {
+                Text(f, "edMoneyEntryFee", "50.50");
+                Handler(f, "btnOk_Click");
+                return true;
+            }));
+            Assert.Equal(50.5, program.OnUi(() => new RopingVar(last)).entryFee);
         }
 
         [Fact]
@@ -401,6 +411,21 @@ namespace IxveNo.Tests
         }
 
         // ---- helpers ----
+
+        /// <summary>
+        /// Runs a on the program's UI thread in the given culture, then restores it. Both are done
+        /// in one call to the UI thread, as a culture set in one call is gone in the next.
+        /// </summary>
+        private void InCulture(string culture, Action a)
+        {
+            program.OnUi(() =>
+            {
+                var was = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(culture);
+                try { a(); }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = was; }
+            });
+        }
 
         private int NewSeries(string title)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Collections.Generic;
+using System.Globalization;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace IxveNo.classes
@@ -96,16 +97,16 @@ namespace IxveNo.classes
                 else
                     c = Shared.OpenDBConnection();
 
-                // val is written with the current culture's ToString, so a culture using a comma
-                // decimal separator would put "1,5" into the SQL text.
+                // val is written with the invariant culture, so the SQL text always has "1.5",
+                // whatever decimal separator the current culture uses.
                 if (Convert.ToInt32(NameCommand("select count(id) from settings where id=" + eventOrRopingId +
                     " and name=@name", c, settingName).ExecuteScalar()) > 0)
-                    NameCommand("update settings set nvalue=" + val + ",sessionId=" + AppInfo.sessionId + " where id=" + eventOrRopingId +
+                    NameCommand("update settings set nvalue=" + val.ToString(CultureInfo.InvariantCulture) + ",sessionId=" + AppInfo.sessionId + " where id=" + eventOrRopingId +
                         " and name=@name", c, settingName).ExecuteNonQuery();
                 else
                     NameCommand("insert into settings(id,name,nvalue,bvalue,sessionId) values (" +
                         eventOrRopingId + ",@name," +
-                        val + ",'',"+ AppInfo.sessionId + ")", c, settingName).ExecuteNonQuery();
+                        val.ToString(CultureInfo.InvariantCulture) + ",'',"+ AppInfo.sessionId + ")", c, settingName).ExecuteNonQuery();
             }
             catch
             {
