@@ -108,6 +108,29 @@ namespace IxveNo.Tests
         }
 
         [Fact]
+        public void SettingListsAndDatesReadBackUnderACommaDecimalCulture()
+        {
+            string name = "Date " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            DateTime fallback = new DateTime(2024, 5, 6);
+            var decoded = new List<double>();
+            var stored = new List<double>();
+            DateTime empty = DateTime.MinValue, saved = DateTime.MinValue;
+            InCulture("de-DE", () =>
+            {
+                Setting.DecodeDoubleList(Setting.EncodeDoubleList(new List<double> { 1.5, 2 }), decoded);
+                Setting.DecodeDoubleList("1.5,2", stored);
+                Setting.SaveSetting(0, name, "");
+                empty = Setting.LoadSetting(0, name, fallback);
+                Setting.SaveSetting(0, name, new DateTime(2025, 12, 31));
+                saved = Setting.LoadSetting(0, name, fallback);
+            });
+            Assert.Equal(new[] { 1.5, 2 }, decoded);
+            Assert.Equal(new[] { 1.5, 2 }, stored);
+            Assert.Equal(fallback, empty);
+            Assert.Equal(new DateTime(2025, 12, 31), saved);
+        }
+
+        [Fact]
         public void SeriesAndEventOpenCloseEditAndDelete()
         {
             int seriesId = NewSeries("Edit Series " + Guid.NewGuid().ToString("N").Substring(0, 6));

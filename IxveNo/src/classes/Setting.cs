@@ -290,9 +290,11 @@ namespace IxveNo.classes
 
         public static DateTime LoadSetting(int eventOrRopingId, string settingName, DateTime defaultVal)
         {
-            // Parses with the current culture, so a value saved under a different short-date
-            // format may throw here, and this overload has no catch.
-            return DateTime.Parse(LoadStringSetting(eventOrRopingId, settingName, defaultVal.ToShortDateString()));
+            // Parses with the current culture, as the value was saved; a value that does not
+            // parse, such as an empty one or a short date this culture cannot read, gives the
+            // default.
+            DateTime val;
+            return DateTime.TryParse(LoadStringSetting(eventOrRopingId, settingName, defaultVal.ToShortDateString()), out val) ? val : defaultVal;
         }
 
         public static string LoadSetting(int eventOrRopingId, string settingName, string defaultVal)
@@ -301,8 +303,8 @@ namespace IxveNo.classes
         }
 
         /// <summary>
-        /// Null or empty gives "". Example: {1.5, 2} becomes "1.5,2"; the leading comma is trimmed
-        /// by Substring(1).
+        /// Null or empty gives "". Example: {1.5, 2} becomes "1.5,2" under any culture; the leading
+        /// comma is trimmed by Substring(1).
         /// </summary>
         public static string EncodeDoubleList(List<double> list)
         {
@@ -312,7 +314,7 @@ namespace IxveNo.classes
             StringBuilder s = new StringBuilder();
 
             foreach (double d in list)
-                s.AppendFormat(",{0}", d);
+                s.AppendFormat(CultureInfo.InvariantCulture, ",{0}", d);
 
             return s.ToString().Substring(1);
         }
@@ -329,12 +331,12 @@ namespace IxveNo.classes
             {
                 if (encodedList != null && encodedList.Length > 0)
                 {
-                    // A culture whose decimal separator is a comma would split one number into two
-                    // pieces here.
+                    // The numbers are written and read with the invariant culture, so a comma only
+                    // ever separates them.
                     string[] parsedList = encodedList.Split(',');
 
                     foreach (string p in parsedList)
-                        list.Add(double.Parse(p));
+                        list.Add(double.Parse(p, CultureInfo.InvariantCulture));
                 }
             }
             catch
