@@ -102,7 +102,9 @@ namespace IxveNo
 					try
 					{
 
-						string [] Values = line.Split(sep);
+						// A comma inside a quoted field does not split it; the quotes are stripped from
+						// each value below.
+						string [] Values = (sep == ',') ? System.Text.RegularExpressions.Regex.Split(line, ",(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)") : line.Split(sep);
 						if (Values.Length == 0) continue;
 
 						System.Text.StringBuilder sb = new System.Text.StringBuilder();

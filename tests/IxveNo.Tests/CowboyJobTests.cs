@@ -376,6 +376,7 @@ namespace IxveNo.Tests
             {
                 "First,Last,Address,Address2,City,State,Zip,Phone,ID,AssocId,Header,Heeler",
                 first + ",Version,1 Main,,Decatur,TX,76234,5550001111,77,A123,7,8",
+                first + ",Quoted,\"2 Elm, Apt 3\",,Decatur,TX,76234,5550002222,78,A124,6,7",
             });
 
             program.WithDialog<formImportCowboys, int>(() => program.Click("menuToolsImportCowboy_Click"), f =>
@@ -386,8 +387,10 @@ namespace IxveNo.Tests
                 return 0;
             });
 
-            Assert.Contains("Import completed. 1 cowboys were imported and there were 0 entries that were skipped.", program.Messages);
+            Assert.Contains("Import completed. 2 cowboys were imported and there were 0 entries that were skipped.", program.Messages);
             Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from cowboy where firstname=@p0 and lastname='Version' and address='1 Main' and city='Decatur' and zip='76234' and phone='5550001111' and associd='A123' and headerrating=7 and heelerrating=8", first)));
+            // A quoted address with a comma in it stays one field.
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from cowboy where firstname=@p0 and lastname='Quoted' and address='2 Elm, Apt 3' and city='Decatur' and zip='76234' and phone='5550002222' and associd='A124' and headerrating=6 and heelerrating=7", first)));
         }
 
         // ---- 3. General reports ----
