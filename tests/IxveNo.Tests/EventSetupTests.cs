@@ -96,8 +96,10 @@ namespace IxveNo.Tests
             }
             Assert.Contains(program.Messages, m => m.Contains("Your handicap settings have been saved"));
 
-            // A fractional entry fee is saved while the culture writes decimals with a comma.
+            // A fractional entry fee is saved while the culture writes decimals with a comma, and
+            // the fields shown and read back untouched keep their values.
             int last = program.OnUi(() => AppInfo.roping.id);
+            double stockCharge = program.OnUi(() => new RopingVar(last)).stockChargePercent;
             InCulture("de-DE", () => program.WithDialog<formEventInfo, bool>(() => program.Click("menuEventsVariables_Click"), f =>
             {
                 Text(f, "edMoneyEntryFee", "50.50");
@@ -105,6 +107,7 @@ namespace IxveNo.Tests
                 return true;
             }));
             Assert.Equal(50.5, program.OnUi(() => new RopingVar(last)).entryFee);
+            Assert.Equal(stockCharge, program.OnUi(() => new RopingVar(last)).stockChargePercent);
         }
 
         [Fact]

@@ -1232,7 +1232,7 @@ namespace IxveNo.classes
                 // see if rating str has a trailing extra digit... 
                 try
                 {
-                    ratingStr = Shared.TRS(double.Parse(ratingStr));
+                    ratingStr = Shared.TRS(double.Parse(ratingStr, Shared.NumberFormat));
                 } catch {}
             }
 
@@ -1281,26 +1281,26 @@ namespace IxveNo.classes
                 val = (int)((val) + ((val < 0) ? -0.5 : 0.5));
             }
 
-            return val.ToString("f2");
+            return val.ToString("f2", Shared.NumberFormat);
         }
 
         public static string DTS(double val, int nDigits)
         {
             string format = "f" + nDigits;
 
-            return val.ToString(format);
+            return val.ToString(format, Shared.NumberFormat);
         }
 
         public static string NDTS(double val)
         {
-            return val.ToString();
+            return val.ToString(Shared.NumberFormat);
         }
 
         public static string NDTS(double val, int nDigits)
         {
             string format = "f" + nDigits;
 
-            return val.ToString(format);
+            return val.ToString(format, Shared.NumberFormat);
         }
 
         public static String RTS(double val)
@@ -1381,10 +1381,10 @@ namespace IxveNo.classes
 
             if (((int)val) * 100 == (int)(val * 100))
             {
-                return val.ToString("f0") + (isPlus ? "+" : "");
+                return val.ToString("f0", Shared.NumberFormat) + (isPlus ? "+" : "");
             }
 
-            return val.ToString("f1") + (isPlus ? "+" : "");
+            return val.ToString("f1", Shared.NumberFormat) + (isPlus ? "+" : "");
         }
 
         public static string HHMMSS(int theSeconds)
